@@ -6,7 +6,6 @@ using System.Collections;
 
 using System.Windows.Forms;
 
-using Microsoft.Web.Services2;
 using System.Web.Services;
 
 

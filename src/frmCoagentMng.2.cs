@@ -4,12 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
-using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinGrid;
 using DormeVan.Common;
 using DormeVan.Common.Data;
 using DormeVan.WinMain;
-using DormeVan.WinMain.ccReferenceNO;
 
 namespace DormeVan.WinSysMng
 {

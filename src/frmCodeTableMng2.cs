@@ -10,7 +10,6 @@ using System.Collections;
 using DormeVan.Common;
 
 using DormeVan.WinMain;
-using DormeVan.WinMain.Controls;
 
 using Microsoft.Win32;
 using System.Data;

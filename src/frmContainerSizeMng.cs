@@ -6,7 +6,6 @@ using Infragistics.Win.UltraWinTree;
 using System.Web.Services;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListBar;
 using C1.Win.C1Sizer;

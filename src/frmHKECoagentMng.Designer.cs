@@ -5,10 +5,8 @@ using System.ComponentModel;
 using System.Drawing;
 
 using Infragistics.Win;
-using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
-using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinListBar;
 using Infragistics.Win.UltraWinEditors;
@@ -20,8 +18,6 @@ using DormeVan.Common.Data;
 using DormeVan.WinMain;
 using LHHComLib;
 using DormeVan.WinSysMng;
-using ActiveReports;
-using DormeVan.Common.TransferXml;
 
 namespace DormeVan.WinSysMng
 {

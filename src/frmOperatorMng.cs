@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using DormeVan.WinMain;
 using DormeVan.Common;
-using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTabControl;
 using DormeVan.Common.Data;
 using Infragistics.Win.Misc;

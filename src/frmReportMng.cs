@@ -7,18 +7,14 @@ using System.Security.Cryptography;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Misc;
 
-using Norritor.LHH.WinForm;
-using Norritor.LHH.Win;
 
 using DormeVan.Common;
 using DormeVan.Common.Data;
 using DormeVan.WinMain;
-using DormeVan.SysMng.Data;
 
 namespace DormeVan.WinSysMng
 {

@@ -8,7 +8,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
-using Infragistics.Excel;
 
 namespace DormeVan.WinMain
 {

@@ -1,0 +1,456 @@
+// Stand-in for Infragistics.Win.UltraWinGrid: UltraGrid over DataGridView and UltraCombo over
+// ComboBox, with the layout objects the designers fill (bands, columns, value lists, override).
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+	public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
+	public enum AllowAddNew { Default, No, Yes, TabRepeat, FixedAddRowOnTop, FixedAddRowOnBottom }
+	public enum ButtonDisplayStyle { OnMouseEnter, Always, OnCellActivate, OnRowActivate }
+
+	public delegate void InitializeLayoutEventHandler(object sender, InitializeLayoutEventArgs e);
+	public delegate void RowEventHandler(object sender, RowEventArgs e);
+	public delegate void CellEventHandler(object sender, CellEventArgs e);
+	public delegate void BeforeRowsDeletedEventHandler(object sender, BeforeRowsDeletedEventArgs e);
+
+	public class InitializeLayoutEventArgs : EventArgs
+	{
+		public InitializeLayoutEventArgs(UltraGridLayout layout) { Layout = layout; }
+		public UltraGridLayout Layout { get; private set; }
+	}
+	public class RowEventArgs : EventArgs
+	{
+		public RowEventArgs(UltraGridRow row) { Row = row; }
+		public UltraGridRow Row { get; private set; }
+	}
+	public class CellEventArgs : EventArgs
+	{
+		public CellEventArgs(UltraGridCell cell) { Cell = cell; }
+		public UltraGridCell Cell { get; private set; }
+	}
+	public class BeforeRowsDeletedEventArgs : CancelEventArgs
+	{
+		public BeforeRowsDeletedEventArgs(UltraGridRow[] rows, bool displayPromptMsg) { Rows = rows; DisplayPromptMsg = displayPromptMsg; }
+		public UltraGridRow[] Rows { get; private set; }
+		public bool DisplayPromptMsg { get; set; }
+	}
+
+	public class UltraGridOverride
+	{
+		public AllowAddNew AllowAddNew { get; set; }
+		public DefaultableBoolean AllowDelete { get; set; }
+		public DefaultableBoolean AllowUpdate { get; set; }
+	}
+
+	public class ColumnHeader
+	{
+		public string Caption { get; set; }
+		public int VisiblePosition { get; set; }
+	}
+
+	public class RowLayoutColumnInfo
+	{
+		public Size PreferredCellSize { get; set; }
+	}
+
+	public class UltraGridColumn
+	{
+		internal DataGridViewColumn view;
+		bool hidden;
+		public UltraGridColumn(string key) { Key = key; Header = new ColumnHeader(); Header.Caption = key; }
+		public UltraGridColumn(string key, int index) : this(key) { Header.VisiblePosition = index; }
+		public UltraGridColumn(string key, int index, bool hidden) : this(key, index) { Hidden = hidden; }
+		public string Key { get; private set; }
+		public ColumnHeader Header { get; private set; }
+		public bool Hidden { get { return hidden; } set { hidden = value; if (view != null) view.Visible = !value; } }
+		public int Width { get; set; }
+		public Activation CellActivation { get; set; }
+		public Appearance CellAppearance { get; set; }
+		public DefaultableBoolean CellMultiLine { get; set; }
+		public Type DataType { get; set; }
+		public string Format { get; set; }
+		public string NullText { get; set; }
+		public object DefaultCellValue { get; set; }
+		public ButtonDisplayStyle ButtonDisplayStyle { get; set; }
+		public RowLayoutColumnInfo RowLayoutColumnInfo { get; } = new RowLayoutColumnInfo();
+		public IValueList ValueList { get; set; }
+		internal void CopyDesign(UltraGridColumn design)
+		{
+			Header.Caption = design.Header.Caption; Header.VisiblePosition = design.Header.VisiblePosition;
+			hidden = design.Hidden; Width = design.Width; CellActivation = design.CellActivation;
+			Format = design.Format; NullText = design.NullText; ValueList = design.ValueList;
+		}
+	}
+
+	public class ColumnsCollection : IEnumerable
+	{
+		readonly ArrayList list = new ArrayList();
+		public int Count { get { return list.Count; } }
+		public UltraGridColumn this[int index] { get { return (UltraGridColumn)list[index]; } }
+		public UltraGridColumn this[string key]
+		{
+			get
+			{
+				foreach (UltraGridColumn c in list) if (string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase)) return c;
+				throw new ArgumentException("Key not found: " + key);
+			}
+		}
+		public bool Exists(string key) { foreach (UltraGridColumn c in list) if (string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase)) return true; return false; }
+		public bool Contains(string key) { return Exists(key); }
+		public void Add(UltraGridColumn column) { list.Add(column); }
+		public void AddRange(object[] columns) { foreach (UltraGridColumn c in columns) list.Add(c); }
+		public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
+	}
+
+	public class UltraGridBand
+	{
+		public UltraGridBand(string key, int parentIndex) { Key = key; }
+		public string Key { get; private set; }
+		public ColumnsCollection Columns { get; } = new ColumnsCollection();
+		public bool ColHeadersVisible { get; set; }
+		public string SummaryFooterCaption { get; set; }
+		public UltraGridOverride Override { get; } = new UltraGridOverride();
+	}
+
+	public class BandsCollection : IEnumerable
+	{
+		internal readonly ArrayList list = new ArrayList();
+		public int Count { get { return list.Count; } }
+		public UltraGridBand this[int index] { get { return (UltraGridBand)list[index]; } }
+		public void Add(UltraGridBand band) { list.Add(band); }
+		public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
+	}
+
+	public class UltraGridLayout
+	{
+		public BandsCollection Bands { get; } = new BandsCollection();
+		/// <summary>The bands the designer wrote; their columns' settings apply when the grid binds.</summary>
+		public BandsCollection BandsSerializer { get; } = new BandsCollection();
+		public ValueListsCollection ValueLists { get; private set; } = new ValueListsCollection();
+		public UltraGridOverride Override { get; private set; } = new UltraGridOverride();
+		public void Reset() { ValueLists = new ValueListsCollection(); Override = new UltraGridOverride(); }
+	}
+
+	public class UltraGridCell
+	{
+		public UltraGridCell(UltraGridRow row, string key) { Row = row; Column = new UltraGridColumn(key); }
+		public UltraGridRow Row { get; private set; }
+		public UltraGridColumn Column { get; private set; }
+		public object Value
+		{
+			get
+			{
+				DataGridViewCell cell = Row.ViewCell(Column.Key);
+				if (cell != null && cell.OwningRow.DataGridView.IsCurrentCellInEditMode && cell.IsInEditMode) return cell.EditedFormattedValue;
+				return Row.ListObject == null ? null : Row.ListObject[Column.Key];
+			}
+			set { Row.ListObject.Row[Column.Key] = value == null ? DBNull.Value : value; }
+		}
+		public string Text { get { object v = Value; return v == null ? "" : v.ToString(); } }
+	}
+
+	public class CellsCollection
+	{
+		readonly UltraGridRow row;
+		internal CellsCollection(UltraGridRow row) { this.row = row; }
+		public UltraGridCell this[string key] { get { return new UltraGridCell(row, key); } }
+		public UltraGridCell this[int index] { get { return new UltraGridCell(row, row.ListObject.DataView.Table.Columns[index].ColumnName); } }
+	}
+
+	public class UltraGridRow
+	{
+		internal readonly DataGridViewRow view;
+		readonly DataRowView item;
+		public UltraGridRow(DataRowView item) { this.item = item; }
+		internal UltraGridRow(DataGridViewRow view) { this.view = view; }
+		public DataRowView ListObject { get { return item ?? view.DataBoundItem as DataRowView; } }
+		public CellsCollection Cells { get { return new CellsCollection(this); } }
+		public int Index { get { return view == null ? -1 : view.Index; } }
+		public bool Selected { get { return view != null && view.Selected; } set { if (view != null) view.Selected = value; } }
+		public void Delete() { ListObject.Delete(); }
+		internal DataGridViewCell ViewCell(string key)
+		{
+			if (view == null || view.DataGridView == null) return null;
+			DataGridViewColumn c = view.DataGridView.Columns[key];
+			return c == null ? null : view.Cells[c.Index];
+		}
+	}
+
+	public class RowsCollection : IEnumerable
+	{
+		readonly DataGridView grid;
+		internal RowsCollection(DataGridView grid) { this.grid = grid; }
+		public int Count { get { int n = 0; foreach (DataGridViewRow r in grid.Rows) if (!r.IsNewRow) n++; return n; } }
+		public UltraGridRow this[int index] { get { return new UltraGridRow(grid.Rows[index]); } }
+		public IEnumerator GetEnumerator()
+		{
+			ArrayList rows = new ArrayList();
+			foreach (DataGridViewRow r in grid.Rows) if (!r.IsNewRow) rows.Add(new UltraGridRow(r));
+			return rows.GetEnumerator();
+		}
+	}
+
+	public class UltraGrid : DataGridView
+	{
+		object dataSource;
+		bool binding;
+		public event InitializeLayoutEventHandler InitializeLayout;
+		public event RowEventHandler AfterRowInsert;
+		public event CellEventHandler AfterCellUpdate;
+		public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
+
+		public UltraGrid()
+		{
+			DisplayLayout = new UltraGridLayout();
+			AutoGenerateColumns = false;
+			AllowUserToAddRows = false;
+			SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+		}
+		public UltraGridLayout DisplayLayout { get; private set; }
+		public Appearance Appearance { get; set; }
+		public new object DataSource { get { return dataSource; } set { dataSource = value; } }
+		public new RowsCollection Rows { get { return new RowsCollection(this); } }
+		public UltraGridRow ActiveRow
+		{
+			get { return CurrentRow == null || CurrentRow.IsNewRow ? null : new UltraGridRow(CurrentRow); }
+			set
+			{
+				if (value == null || value.view == null) return;
+				foreach (DataGridViewCell c in value.view.Cells) if (c.Visible) { CurrentCell = c; return; }
+			}
+		}
+		public void ResetDisplayLayout() { DisplayLayout.Reset(); }
+
+		/// <summary>Binds DataSource: lays out the band from the data and the designer, fires InitializeLayout, shows the rows.</summary>
+		public void DataBind()
+		{
+			DataView dataView = dataSource as DataView;
+			if (dataView == null && dataSource is DataTable) dataView = ((DataTable)dataSource).DefaultView;
+			if (dataView == null && dataSource is DataSet && ((DataSet)dataSource).Tables.Count > 0) dataView = ((DataSet)dataSource).Tables[0].DefaultView;
+			binding = true;
+			try
+			{
+				base.DataSource = null;
+				Columns.Clear();
+				DisplayLayout.Bands.list.Clear();
+				if (dataView == null) return;
+				UltraGridBand band = new UltraGridBand(dataView.Table.TableName, -1);
+				UltraGridBand design = DisplayLayout.BandsSerializer.Count > 0 ? DisplayLayout.BandsSerializer[0] : null;
+				foreach (DataColumn dc in dataView.Table.Columns)
+				{
+					UltraGridColumn col = new UltraGridColumn(dc.ColumnName, dc.Ordinal + (design == null ? 0 : 1000));
+					col.DataType = dc.DataType;
+					if (design != null && design.Columns.Exists(dc.ColumnName)) col.CopyDesign(design.Columns[dc.ColumnName]);
+					band.Columns.Add(col);
+				}
+				DisplayLayout.Bands.Add(band);
+				if (InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(DisplayLayout));
+				bool readOnlyGrid = DisplayLayout.Override.AllowUpdate == DefaultableBoolean.False;
+				ArrayList ordered = new ArrayList();
+				foreach (UltraGridColumn col in band.Columns)
+				{
+					DataGridViewColumn view = NewViewColumn(col);
+					view.Name = col.Key;
+					view.DataPropertyName = col.Key;
+					view.HeaderText = col.Header.Caption;
+					view.Visible = !col.Hidden;
+					if (col.Width > 0) view.Width = col.Width;
+					view.ReadOnly = readOnlyGrid || col.CellActivation != Activation.AllowEdit;
+					col.view = view;
+					Columns.Add(view);
+					ordered.Add(col);
+				}
+				ordered.Sort(new PositionComparer());
+				for (int i = 0; i < ordered.Count; i++) ((UltraGridColumn)ordered[i]).view.DisplayIndex = i;
+				AllowUserToAddRows = DisplayLayout.Override.AllowAddNew != AllowAddNew.Default && DisplayLayout.Override.AllowAddNew != AllowAddNew.No;
+				AllowUserToDeleteRows = DisplayLayout.Override.AllowDelete != DefaultableBoolean.False;
+				ReadOnly = false;
+				base.DataSource = dataView;
+			}
+			finally { binding = false; }
+		}
+
+		class PositionComparer : IComparer
+		{
+			public int Compare(object x, object y) { return ((UltraGridColumn)x).Header.VisiblePosition.CompareTo(((UltraGridColumn)y).Header.VisiblePosition); }
+		}
+
+		static DataGridViewColumn NewViewColumn(UltraGridColumn col)
+		{
+			ValueList list = col.ValueList as ValueList;
+			if (list != null)
+			{
+				DataGridViewComboBoxColumn combo = new DataGridViewComboBoxColumn();
+				DataTable items = new DataTable();
+				items.Columns.Add("DataValue", col.DataType ?? typeof(string));
+				items.Columns.Add("DisplayText", typeof(string));
+				foreach (ValueListItem item in list.ValueListItems)
+				{
+					try { items.Rows.Add(item.DataValue, item.DisplayText); }
+					catch (ArgumentException) { }
+				}
+				combo.DataSource = items;
+				combo.ValueMember = "DataValue";
+				combo.DisplayMember = "DisplayText";
+				combo.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
+				return combo;
+			}
+			if (col.DataType == typeof(bool)) return new DataGridViewCheckBoxColumn();
+			DataGridViewTextBoxColumn text = new DataGridViewTextBoxColumn();
+			if (col.Format != null) text.DefaultCellStyle.Format = col.Format;
+			return text;
+		}
+
+		/// <summary>Commits the pending edit to the bound rows.</summary>
+		public void UpdateData()
+		{
+			if (IsCurrentCellInEditMode) EndEdit();
+			if (base.DataSource != null && BindingContext != null) BindingContext[base.DataSource].EndCurrentEdit();
+			DataView dataView = base.DataSource as DataView;
+			if (dataView != null) foreach (DataRowView drv in dataView) if (drv.IsEdit || drv.IsNew) drv.EndEdit();
+		}
+
+		protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
+		{
+			e.ThrowException = false;
+		}
+
+		protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
+		{
+			base.OnCurrentCellDirtyStateChanged(e);
+			if (IsCurrentCellDirty && (CurrentCell is DataGridViewCheckBoxCell || CurrentCell is DataGridViewComboBoxCell)) CommitEdit(DataGridViewDataErrorContexts.Commit);
+		}
+
+		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+		{
+			base.OnCellValueChanged(e);
+			if (binding || e.RowIndex < 0 || e.ColumnIndex < 0 || AfterCellUpdate == null) return;
+			DataGridViewRow row = base.Rows[e.RowIndex];
+			if (row.IsNewRow || row.DataBoundItem == null) return;
+			UltraGridRow urow = new UltraGridRow(row);
+			row.Cells[e.ColumnIndex].DataGridView.EndEdit();
+			((DataRowView)row.DataBoundItem)[Columns[e.ColumnIndex].DataPropertyName] = row.Cells[e.ColumnIndex].Value ?? DBNull.Value;
+			AfterCellUpdate(this, new CellEventArgs(urow.Cells[Columns[e.ColumnIndex].Name]));
+		}
+
+		protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+		{
+			base.OnUserAddedRow(e);
+			if (e.Row.Index < 1) return;
+			UltraGridRow row = new UltraGridRow(base.Rows[e.Row.Index - 1]);
+			if (row.ListObject == null) return;
+			foreach (UltraGridColumn col in DisplayLayout.Bands[0].Columns)
+				if (col.DefaultCellValue != null) row.ListObject.Row[col.Key] = col.DefaultCellValue;
+			if (AfterRowInsert != null) AfterRowInsert(this, new RowEventArgs(row));
+		}
+
+		protected override void OnUserDeletingRow(DataGridViewRowCancelEventArgs e)
+		{
+			base.OnUserDeletingRow(e);
+			if (e.Cancel) return;
+			BeforeRowsDeletedEventArgs args = new BeforeRowsDeletedEventArgs(new UltraGridRow[] { new UltraGridRow(e.Row) }, true);
+			if (BeforeRowsDeleted != null) BeforeRowsDeleted(this, args);
+			if (!args.Cancel && args.DisplayPromptMsg)
+				args.Cancel = MessageBox.Show("确定要删除选中的行吗?", Text, MessageBoxButtons.YesNo) != DialogResult.Yes;
+			e.Cancel = args.Cancel;
+		}
+	}
+
+	/// <summary>A drop-down list bound to a table: ValueMember is stored, DisplayMember shown.</summary>
+	public class UltraCombo : ComboBox, ISupportInitialize
+	{
+		object dataSource;
+		public event EventHandler ValueChanged;
+		public UltraCombo() { DropDownStyle = ComboBoxStyle.DropDownList; DisplayLayout = new UltraGridLayout(); }
+		public UltraGridLayout DisplayLayout { get; private set; }
+		public Appearance Appearance { get; set; }
+		public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
+		public CharacterCasing CharacterCasing { get; set; }
+		public bool ReadOnly { get { return !Enabled; } set { Enabled = !value; } }
+		public new object DataSource { get { return dataSource; } set { dataSource = value; } }
+		public void DataBind()
+		{
+			object source = dataSource is DataTable ? ((DataTable)dataSource).DefaultView : dataSource;
+			if (source is DataSet && ((DataSet)source).Tables.Count > 0) source = ((DataSet)source).Tables[0].DefaultView;
+			string value = ValueMember, display = DisplayMember;
+			base.DataSource = null;
+			base.DataSource = source;
+			if (display != "") DisplayMember = display;
+			if (value != "") ValueMember = value;
+			SelectedIndex = -1;
+		}
+		/// <summary>The selected row's ValueMember, DBNull when nothing is selected.</summary>
+		[Bindable(true)]
+		public object Value
+		{
+			get
+			{
+				if (SelectedIndex < 0) return DBNull.Value;
+				DataRowView drv = SelectedItem as DataRowView;
+				return drv != null && ValueMember != "" ? drv[ValueMember] : SelectedItem;
+			}
+			set
+			{
+				int index = -1;
+				if (value != null && value != DBNull.Value)
+					for (int i = 0; i < Items.Count; i++)
+					{
+						DataRowView drv = Items[i] as DataRowView;
+						object v = drv != null && ValueMember != "" ? drv[ValueMember] : Items[i];
+						if (v != null && v.ToString() == value.ToString()) { index = i; break; }
+					}
+				SelectedIndex = index;
+			}
+		}
+		public UltraGridRow SelectedRow { get { DataRowView drv = SelectedItem as DataRowView; return drv == null ? null : new UltraGridRow(drv); } }
+		protected override void OnSelectedIndexChanged(EventArgs e)
+		{
+			base.OnSelectedIndexChanged(e);
+			if (ValueChanged != null) ValueChanged(this, e);
+		}
+		public void BeginInit() { }
+		public void EndInit() { }
+	}
+}
+
+namespace Infragistics.Win.UltraWinGrid.ExcelExport
+{
+	/// <summary>Writes a grid's visible columns and rows to an Excel workbook (through NPOI).</summary>
+	public class UltraGridExcelExporter : Component
+	{
+		public UltraGridExcelExporter() { }
+		public UltraGridExcelExporter(IContainer container) { if (container != null) container.Add(this); }
+		public void Export(UltraGrid grid, string fileName)
+		{
+			NPOI.SS.UserModel.IWorkbook book = fileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase)
+				? (NPOI.SS.UserModel.IWorkbook)new NPOI.XSSF.UserModel.XSSFWorkbook() : new NPOI.HSSF.UserModel.HSSFWorkbook();
+			NPOI.SS.UserModel.ISheet sheet = book.CreateSheet(string.IsNullOrEmpty(grid.Text) ? "Sheet1" : grid.Text);
+			ArrayList columns = new ArrayList();
+			foreach (DataGridViewColumn c in grid.Columns) if (c.Visible) columns.Add(c);
+			columns.Sort(new DisplayIndexComparer());
+			NPOI.SS.UserModel.IRow header = sheet.CreateRow(0);
+			for (int i = 0; i < columns.Count; i++) header.CreateCell(i).SetCellValue(((DataGridViewColumn)columns[i]).HeaderText);
+			int r = 1;
+			foreach (DataGridViewRow row in ((DataGridView)grid).Rows)
+			{
+				if (row.IsNewRow) continue;
+				NPOI.SS.UserModel.IRow line = sheet.CreateRow(r++);
+				for (int i = 0; i < columns.Count; i++)
+				{
+					object v = row.Cells[((DataGridViewColumn)columns[i]).Index].FormattedValue;
+					line.CreateCell(i).SetCellValue(v == null ? "" : v.ToString());
+				}
+			}
+			using (System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Create)) book.Write(fs);
+		}
+		class DisplayIndexComparer : IComparer
+		{
+			public int Compare(object x, object y) { return ((DataGridViewColumn)x).DisplayIndex.CompareTo(((DataGridViewColumn)y).DisplayIndex); }
+		}
+	}
+}
