@@ -15,6 +15,35 @@ INSERT INTO Role VALUES ('ADMIN', '系统管理员', 'Administrator', '系統管
 INSERT INTO Role VALUES ('CLERK', '文员', 'Clerk', '文員', NULL);
 INSERT INTO OperatorRole VALUES ('1', 'admin', 'ADMIN', NULL);
 
+-- Code tables: CodeTableMng describes them for frmCodeTableMng2; IsSTDCodeTable 1 caches them as ID, DefCN, DefEN, DefBIG.
+INSERT INTO CodeTableMng VALUES ('1', 1, '基础代码', '合作伙伴状态', 'CoagentStatus', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('2', 2, '基础代码', '国家', 'Country', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('3', 3, '基础代码', '付款条件', 'PayCondition', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('4', 4, '基础代码', '地区', 'Region', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('5', 5, '基础代码', '接口类型', 'InterfaceType', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('6', 6, '基础代码', '接口状态', 'InterfaceStatus', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('7', 7, '基础代码', '用户类型', 'OperatorType', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('8', 8, '基础代码', '属性类型', 'PropertyType', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('9', 9, '基础代码', '费用类型', 'FeeType', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('10', 10, '基础代码', '拖车费用类型', 'TFeeType', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('11', 11, '基础代码', '货代费用类型', 'FTFeeType', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('12', 12, '基础代码', '包装类型', 'PackType', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('13', 13, '基础代码', '运输条款', 'TransitItem', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('14', 14, '基础代码', '业务文件类型', 'JobFileType', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('15', 15, '基础代码', '拖车地区', 'TRegion', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('16', 16, '基础代码', '中港地区', 'HKERegion', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('17', 17, '基础代码', '航线', 'Line', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('18', 18, '基础代码', '活动方式', 'SActivityWay', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('19', 19, '基础代码', '区域', 'SArea', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('20', 20, '基础代码', '客户类型', 'SCustomerType', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('21', 21, '基础代码', '货物类型', 'SGoodsType', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('22', 22, '基础代码', '客户等级', 'SLevelType', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('23', 23, '基础代码', '客户来源', 'SResourceType', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('24', 24, '基础代码', '行业', 'STrade', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('25', 25, '基础代码', '公文类型', 'OfficialFileType', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('26', 26, '基础代码', '报关地点', 'CJobSite', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('27', 27, '基础代码', '报关类型', 'CJobType', NULL, 1);
+
 -- Rights: the menu (SecuObjCatalogID 'Menu', a tree by ParentID in SN order; DllName and ModuleName open the screen,
 -- as a dialog when Attribute2 is set) and the rights the forms check by key or id.
 INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, IsUsed, SN) VALUES ('MH', 'Menu', NULL, 'SysMng', '系统管理', 1, 1);

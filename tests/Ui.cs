@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DormeVan.SystemFrameworks;
+using DormeVan.WinMain;
+
+namespace DormeVan.Tests
+{
+	/// <summary>Runs a test's body on its own STA thread, logged in as admin on a fresh data file made from db/.</summary>
+	public static class Ui
+	{
+		public static void Run(Action body)
+		{
+			ApplicationConfiguration.DataFile = Path.Combine(Path.GetTempPath(), "dormevan-test-" + Guid.NewGuid().ToString("N") + ".db");
+			Exception error = null;
+			Thread thread = new Thread(delegate ()
+			{
+				try
+				{
+					Assert(frmMain.Login("admin", "123") == null, "admin logs in");
+					body();
+				}
+				catch (Exception e) { error = e; }
+				finally
+				{
+					foreach (Form f in new List<Form>(OpenForms())) f.Dispose();
+				}
+			});
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			thread.Join();
+			if (error != null) throw new Exception(error.Message, error);
+		}
+
+		static void Assert(bool condition, string what) { if (!condition) throw new Exception("failed: " + what); }
+
+		public static IEnumerable<Form> OpenForms()
+		{
+			List<Form> forms = new List<Form>();
+			foreach (Form f in Application.OpenForms) forms.Add(f);
+			return forms;
+		}
+
+		/// <summary>Lets the form's queued events run.</summary>
+		public static void Pump() { for (int i = 0; i < 5; i++) Application.DoEvents(); }
+
+		/// <summary>A private field of the form (its designer's controls).</summary>
+		public static T Field<T>(object form, string name)
+		{
+			for (Type t = form.GetType(); t != null; t = t.BaseType)
+			{
+				FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+				if (f != null) return (T)f.GetValue(form);
+			}
+			throw new MissingFieldException(form.GetType().Name, name);
+		}
+
+		public static void Click(object form, string button) { Field<Button>(form, button).PerformClick(); }
+	}
+
+	/// <summary>
+	/// Answers the message boxes and dialogs a job opens, in order: each answer gets the open dialog
+	/// (a message box's text is kept in Messages). Without an answer left, a message box gets its first button.
+	/// </summary>
+	public class Dialogs : IDisposable
+	{
+		readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+		readonly Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>();
+		readonly HashSet<Form> known = new HashSet<Form>();
+		public readonly List<string> Messages = new List<string>();
+
+		public Dialogs()
+		{
+			foreach (Form f in Ui.OpenForms()) known.Add(f);
+			timer.Interval = 50;
+			timer.Tick += delegate { Answer(); };
+			timer.Start();
+		}
+
+		/// <summary>Answers the next message box with the button of that result.</summary>
+		public Dialogs Reply(DialogResult result)
+		{
+			answers.Enqueue(delegate (Form f)
+			{
+				if (!IsMessageBox(f)) return false;
+				f.DialogResult = result;
+				return true;
+			});
+			return this;
+		}
+
+		/// <summary>Works the next dialog of type T (a form the job shows modally).</summary>
+		public Dialogs On<T>(Action<T> work) where T : Form
+		{
+			answers.Enqueue(delegate (Form f)
+			{
+				if (!(f is T)) return false;
+				work((T)f);
+				return true;
+			});
+			return this;
+		}
+
+		static bool IsMessageBox(Form f) { return f.GetType().Name.Contains("MessageBox"); }
+
+		void Answer()
+		{
+			foreach (Form f in Ui.OpenForms())
+			{
+				if (known.Contains(f) || !f.Visible || !f.Modal && !IsMessageBox(f)) continue;
+				known.Add(f);
+				if (IsMessageBox(f))
+				{
+					FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+					Messages.Add(text == null ? f.Text : (string)text.GetValue(f));
+				}
+				if (answers.Count > 0 && answers.Peek()(f)) { answers.Dequeue(); return; }
+				if (IsMessageBox(f)) f.DialogResult = DialogResult.OK;
+				return;
+			}
+		}
+
+		public void Dispose() { timer.Stop(); timer.Dispose(); }
+	}
+}
