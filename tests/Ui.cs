@@ -59,6 +59,17 @@ namespace DormeVan.Tests
 		}
 
 		public static void Click(object form, string button) { Field<Button>(form, button).PerformClick(); }
+
+		/// <summary>Enters a value into the form's control as the user does: set, then leave it (its bindings take the value).</summary>
+		public static void Type(object form, string control, object value)
+		{
+			Control c = Field<Control>(form, control);
+			PropertyInfo valueProperty = c.GetType().GetProperty("Value", BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly) ?? c.GetType().GetProperty("Value");
+			if (c is CheckBox) ((CheckBox)c).Checked = (bool)value;
+			else if (valueProperty != null && !(c is TextBox && value is string)) valueProperty.SetValue(c, value, null);
+			else c.Text = (string)value;
+			foreach (Binding b in c.DataBindings) b.WriteValue();
+		}
 	}
 
 	/// <summary>
