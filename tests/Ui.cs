@@ -60,6 +60,15 @@ namespace DormeVan.Tests
 
 		public static void Click(object form, string button) { Field<Button>(form, button).PerformClick(); }
 
+		/// <summary>Fills the file name into the open file dialog and presses its OK button.</summary>
+		public static void AnswerFileDialog(Form dialog, string fileName)
+		{
+			foreach (Control c in dialog.Controls)
+				if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList) c.Text = fileName;
+			foreach (Control c in dialog.Controls)
+				if (c is Button && (c.Text == "Save" || c.Text == "Open")) ((Button)c).PerformClick();
+		}
+
 		/// <summary>Enters a value into the form's control as the user does: set, then leave it (its bindings take the value).</summary>
 		public static void Type(object form, string control, object value)
 		{
