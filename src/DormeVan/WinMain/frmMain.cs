@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Net;
+using System.Reflection;
 using System.Windows.Forms;
 using DormeVan.Common;
 
@@ -28,8 +29,8 @@ namespace DormeVan.WinMain
 	{
 		public static string operatorID = "";
 		public static string branchID = "";
-		public static string productName = "";
-		public static string manufacturer = "";
+		public static string productName = ((AssemblyProductAttribute)Attribute.GetCustomAttribute(typeof(frmMain).Assembly, typeof(AssemblyProductAttribute))).Product;
+		public static string manufacturer = ((AssemblyCompanyAttribute)Attribute.GetCustomAttribute(typeof(frmMain).Assembly, typeof(AssemblyCompanyAttribute))).Company;
 		public static string startupPath = DormeVan.SystemFrameworks.ApplicationConfiguration.StartupPath;
 		public static DataSet memoryDB;
 		public static DataSet secuObjData;
