@@ -88,6 +88,7 @@ INSERT INTO MoneyType VALUES ('HKD', '03', 'HK$', '3076', 1, 'HKD', '港币', 'H
 INSERT INTO ExchangeRate VALUES ('1', 'RMB', 1, '2020-01-01 00:00:00', '2099-12-31 00:00:00', 'admin', '2020-01-01 00:00:00', NULL);
 INSERT INTO ExchangeRate VALUES ('2', 'USD', 7.10, '2026-01-01 00:00:00', '2027-01-01 00:00:00', 'admin', '2026-01-01 00:00:00', NULL);
 INSERT INTO ExchangeRate VALUES ('3', 'HKD', 0.91, '2026-01-01 00:00:00', '2027-01-01 00:00:00', 'admin', '2026-01-01 00:00:00', NULL);
+INSERT INTO ExchangeRate VALUES ('4', 'USD', 6.90, '2025-01-01 00:00:00', '2026-01-01 00:00:00', 'admin', '2025-01-01 00:00:00', NULL);
 INSERT INTO CFeeType VALUES ('1', '报关费', 'Customs fee', '報關費', 0, 1, NULL);
 INSERT INTO CJobTypeFeeType VALUES ('1', 'EX', '1', NULL);
 INSERT INTO LineDef VALUES ('1', 'USWC', 'SC', 'NA', NULL);

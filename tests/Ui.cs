@@ -118,7 +118,8 @@ namespace DormeVan.Tests
 			answers.Enqueue(delegate (Form f)
 			{
 				if (!(f is T)) return false;
-				work((T)f);
+				// Worked outside the timer's tick, so that message boxes it opens get answered too.
+				f.BeginInvoke(new MethodInvoker(delegate { work((T)f); }));
 				return true;
 			});
 			return this;
@@ -130,6 +131,7 @@ namespace DormeVan.Tests
 		{
 			foreach (Form f in Ui.OpenForms())
 			{
+				if (Environment.GetEnvironmentVariable("UIDEBUG") != null) Console.WriteLine("tick " + f.GetType().Name + " v=" + f.Visible + " m=" + f.Modal + " k=" + known.Contains(f));
 				if (known.Contains(f) || !f.Visible || !f.Modal && !IsMessageBox(f)) continue;
 				known.Add(f);
 				if (IsMessageBox(f))

@@ -66,15 +66,21 @@ namespace Infragistics.Win.UltraWinEditors
 			set
 			{
 				bool wasEmpty = empty;
-				empty = value == null || value == DBNull.Value || value.ToString() == "";
-				if (!empty) base.Value = value is DateTime ? (DateTime)value : DateTime.Parse(value.ToString(), CultureInfo.CurrentCulture);
-				Checked = !empty;
+				setting = true;
+				try
+				{
+					empty = value == null || value == DBNull.Value || value.ToString() == "";
+					Checked = !empty;
+					if (!empty) base.Value = value is DateTime ? (DateTime)value : DateTime.Parse(value.ToString(), CultureInfo.CurrentCulture);
+				}
+				finally { setting = false; }
 				if (wasEmpty != empty && ValueChanged != null) ValueChanged(this, EventArgs.Empty);
 			}
 		}
+		bool setting;
 		protected override void OnValueChanged(EventArgs e)
 		{
-			empty = ShowCheckBox && !Checked;
+			if (!setting) empty = ShowCheckBox && !Checked;
 			base.OnValueChanged(e);
 			if (ValueChanged != null) ValueChanged(this, e);
 		}

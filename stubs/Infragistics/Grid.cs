@@ -164,7 +164,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 	public class UltraGridRow
 	{
-		internal readonly DataGridViewRow view;
+		public readonly DataGridViewRow view;
 		readonly DataRowView item;
 		public UltraGridRow(DataRowView item) { this.item = item; }
 		internal UltraGridRow(DataGridViewRow view) { this.view = view; }
@@ -313,6 +313,20 @@ namespace Infragistics.Win.UltraWinGrid
 			if (base.DataSource != null && BindingContext != null) BindingContext[base.DataSource].EndCurrentEdit();
 			DataView dataView = base.DataSource as DataView;
 			if (dataView != null) foreach (DataRowView drv in dataView) if (drv.IsEdit || drv.IsNew) drv.EndEdit();
+		}
+
+		/// <summary>A value-list column shows the display text of its items.</summary>
+		protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+		{
+			base.OnCellFormatting(e);
+			if (e.ColumnIndex < 0 || DisplayLayout.Bands.Count == 0) return;
+			string key = Columns[e.ColumnIndex].Name;
+			if (!DisplayLayout.Bands[0].Columns.Exists(key)) return;
+			IValueList list = DisplayLayout.Bands[0].Columns[key].ValueList;
+			string text = list == null || e.Value == null ? null : list.GetText(e.Value);
+			if (text == null) return;
+			e.Value = text;
+			e.FormattingApplied = true;
 		}
 
 		protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)

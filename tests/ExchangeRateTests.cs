@@ -1,0 +1,84 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DormeVan.WinMain;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace DormeVan.Tests
+{
+	public class ExchangeRateTests
+	{
+		static frmExchangeRateMng OpenUsd()
+		{
+			frmExchangeRateMng f = new frmExchangeRateMng();
+			f.Show();
+			Ui.Pump();
+			Ui.Type(f, "UCMoneyType", "USD");
+			return f;
+		}
+
+		[Fact]
+		public void PickingACurrencyListsItsRatesNewestFirst()
+		{
+			Ui.Run(delegate
+			{
+				UltraGrid grid = Ui.Field<UltraGrid>(OpenUsd(), "UGExchangeRate");
+				Assert.Equal(2, grid.Rows.Count);
+				Assert.Equal(7.10m, grid.Rows[0].Cells["ExchangeRate"].Value);
+				Assert.Equal("系统管理员", grid.Rows[0].view.Cells["UpdateID"].FormattedValue);
+			});
+		}
+
+		[Fact]
+		public void AddsARateAfterTheDateMessageAndExpiresTheOldOne()
+		{
+			Ui.Run(delegate
+			{
+				frmExchangeRateMng f = OpenUsd();
+				DateTime eff = new DateTime(2027, 1, 1);
+				using (Dialogs d = new Dialogs().On<frmExchangeRateEnter>(delegate (frmExchangeRateEnter enter)
+				{
+					Ui.Click(enter, "UBAdd");
+					Ui.Type(enter, "UNEExchangeRate", "7.25");
+					Ui.Field<UltraDateTimeEditor>(enter, "UDTEEffTime").Value = eff;
+					Ui.Click(enter, "UBAdd");
+				}))
+				{
+					Ui.Click(f, "UBAdd");
+					Ui.Click(f, "UBSave");
+					Assert.Equal(new[] { "生效时间不能为空!", "汇率保存成功!" }, d.Messages.ToArray());
+				}
+				DataRow[] usd = frmMain.memoryDB.Tables["ExchangeRate"].Select("MoneyTypeID='USD'", "EffTime DESC");
+				Assert.Equal(3, usd.Length);
+				Assert.Equal(7.25m, usd[0]["ExchangeRate"]);
+				Assert.Equal(eff, usd[1]["ExpTime"]);
+			});
+		}
+
+		[Fact]
+		public void ModifiesTheSelectedRateAfterTheWarning()
+		{
+			Ui.Run(delegate
+			{
+				frmExchangeRateMng f = OpenUsd();
+				UltraGrid grid = Ui.Field<UltraGrid>(f, "UGExchangeRate");
+				grid.ActiveRow = grid.Rows[1];
+				using (Dialogs d = new Dialogs().Reply(DialogResult.Yes).On<frmExchangeRateEnter>(delegate (frmExchangeRateEnter enter)
+				{
+					Assert.Equal(6.90m, Convert.ToDecimal(enter.UNEExchangeRate.Value));
+					Ui.Type(enter, "UNEExchangeRate", "6.95");
+					Ui.Click(enter, "UBAdd");
+				}))
+				{
+					Ui.Click(f, "UBModify");
+					Ui.Click(f, "UBSave");
+					Assert.Equal("修改已有的汇率回影响到以前的价格,是否继续?", d.Messages[0]);
+				}
+				Assert.Equal(6.95m, frmMain.memoryDB.Tables["ExchangeRate"].Select("ExchangeRateID='4'")[0]["ExchangeRate"]);
+			});
+		}
+	}
+}
