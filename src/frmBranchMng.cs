@@ -2038,6 +2038,7 @@ namespace DormeVan.WinSysMng
 					if ("N"==mode && System.Windows.Forms.DialogResult.Yes==WinMain.Helper.MsgConfirm("Message.Save.Query")) 
 					{
 						mode="M";
+						id=UTEBranchID.Text;
 						SetDefaultValue();
 						UTEBranchID.Focus();
 						return;

@@ -60,6 +60,28 @@ namespace DormeVan.Tests
 
 		public static void Click(object form, string button) { Field<Button>(form, button).PerformClick(); }
 
+		/// <summary>Leaves the form's control, as the user does by moving on.</summary>
+		public static void Leave(object form, string control)
+		{
+			typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(form, control), new object[] { EventArgs.Empty });
+		}
+
+		/// <summary>Types a new row into the grid's add-row, cell by cell, as the user does.</summary>
+		public static void AddGridRow(DataGridView grid, params object[] keysAndValues)
+		{
+			for (int i = 0; i < keysAndValues.Length; i += 2)
+			{
+				int rowIndex = i == 0 ? grid.NewRowIndex : grid.NewRowIndex - 1;
+				grid.CurrentCell = grid.Rows[rowIndex].Cells[(string)keysAndValues[i]];
+				grid.BeginEdit(false);
+				if (grid.EditingControl is ComboBox) ((ComboBox)grid.EditingControl).SelectedValue = keysAndValues[i + 1];
+				else grid.EditingControl.Text = Convert.ToString(keysAndValues[i + 1]);
+				grid.NotifyCurrentCellDirty(true);
+				grid.EndEdit();
+			}
+			grid.CurrentCell = null;
+		}
+
 		/// <summary>Fills the file name into the open file dialog and presses its OK button.</summary>
 		public static void AnswerFileDialog(Form dialog, string fileName)
 		{
@@ -131,7 +153,6 @@ namespace DormeVan.Tests
 		{
 			foreach (Form f in Ui.OpenForms())
 			{
-				if (Environment.GetEnvironmentVariable("UIDEBUG") != null) Console.WriteLine("tick " + f.GetType().Name + " v=" + f.Visible + " m=" + f.Modal + " k=" + known.Contains(f));
 				if (known.Contains(f) || !f.Visible || !f.Modal && !IsMessageBox(f)) continue;
 				known.Add(f);
 				if (IsMessageBox(f))

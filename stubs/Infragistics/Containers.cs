@@ -64,7 +64,12 @@ namespace Infragistics.Win.UltraWinTabControl
 		public Appearance Appearance { get; set; }
 		public new UltraTab SelectedTab
 		{
-			get { foreach (UltraTab t in Tabs) if (t.TabPage != null && t.TabPage == base.SelectedTab) return t; return null; }
+			get
+			{
+				TabPage page = SelectedIndex >= 0 && SelectedIndex < TabPages.Count ? TabPages[SelectedIndex] : null;
+				foreach (UltraTab t in Tabs) if (t.TabPage != null && t.TabPage == page) return t;
+				return null;
+			}
 			set { if (value != null && value.TabPage != null && TabPages.Contains(value.TabPage)) base.SelectedTab = value.TabPage; }
 		}
 		internal void ShowTabs()

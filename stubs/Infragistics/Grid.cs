@@ -312,7 +312,10 @@ namespace Infragistics.Win.UltraWinGrid
 			if (IsCurrentCellInEditMode) EndEdit();
 			if (base.DataSource != null && BindingContext != null) BindingContext[base.DataSource].EndCurrentEdit();
 			DataView dataView = base.DataSource as DataView;
-			if (dataView != null) foreach (DataRowView drv in dataView) if (drv.IsEdit || drv.IsNew) drv.EndEdit();
+			if (dataView == null) return;
+			foreach (DataRowView drv in dataView) if (drv.IsEdit || drv.IsNew) drv.EndEdit();
+			foreach (DataRow row in dataView.Table.Select("", "", DataViewRowState.Added))
+				if (Array.TrueForAll(row.ItemArray, delegate (object v) { return v == DBNull.Value; })) row.Delete();
 		}
 
 		/// <summary>A value-list column shows the display text of its items.</summary>
@@ -343,18 +346,31 @@ namespace Infragistics.Win.UltraWinGrid
 		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
 		{
 			base.OnCellValueChanged(e);
-			if (binding || e.RowIndex < 0 || e.ColumnIndex < 0 || AfterCellUpdate == null) return;
+			if (binding || e.RowIndex < 0 || e.ColumnIndex < 0) return;
 			DataGridViewRow row = base.Rows[e.RowIndex];
 			if (row.IsNewRow || row.DataBoundItem == null) return;
-			UltraGridRow urow = new UltraGridRow(row);
-			row.Cells[e.ColumnIndex].DataGridView.EndEdit();
-			((DataRowView)row.DataBoundItem)[Columns[e.ColumnIndex].DataPropertyName] = row.Cells[e.ColumnIndex].Value ?? DBNull.Value;
-			AfterCellUpdate(this, new CellEventArgs(urow.Cells[Columns[e.ColumnIndex].Name]));
+			string key = Columns[e.ColumnIndex].Name;
+			object value = row.Cells[e.ColumnIndex].Value ?? DBNull.Value;
+			// Mono's combo cell keeps the text picked: a value-list cell stores its item's data value.
+			ValueList list = DisplayLayout.Bands[0].Columns.Exists(key) ? DisplayLayout.Bands[0].Columns[key].ValueList as ValueList : null;
+			if (list != null && list.GetText(value) == null)
+				foreach (ValueListItem item in list.ValueListItems)
+					if (item.DisplayText == value.ToString()) { value = item.DataValue; break; }
+			((DataRowView)row.DataBoundItem)[key] = value;
+			if (AfterCellUpdate != null) AfterCellUpdate(this, new CellEventArgs(new UltraGridRow(row).Cells[key]));
 		}
 
+		bool addingRow;
+		/// <summary>
+		/// The user starts a row in the add-row. Mono's grid comes back here while it adds the row and adds
+		/// a second one; the one left empty is dropped by UpdateData.
+		/// </summary>
 		protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
 		{
-			base.OnUserAddedRow(e);
+			if (addingRow) { base.OnUserAddedRow(e); return; }
+			addingRow = true;
+			try { base.OnUserAddedRow(e); }
+			finally { addingRow = false; }
 			if (e.Row.Index < 1) return;
 			UltraGridRow row = new UltraGridRow(base.Rows[e.Row.Index - 1]);
 			if (row.ListObject == null) return;

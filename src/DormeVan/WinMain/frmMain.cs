@@ -39,7 +39,7 @@ namespace DormeVan.WinMain
 		/// <summary>The tables the forms read from the cache; the standard code tables (CodeTableMng) come besides.</summary>
 		private static readonly string[] cachedTables = {
 			"Operator", "Branch", "BranchBank", "BranchProperty", "Port", "Stack", "Coagent", "MoneyType", "ExchangeRate",
-			"Role", "RoleDef", "OperatorRole", "SecuObj", "TemplateType", "TextTemplate", "PropertyType", "ContainerSize", "CFeeType", "LineDef",
+			"Role", "RoleDef", "OperatorRole", "SecuObj", "TemplateType", "TextTemplate", "ContainerSize", "CFeeType", "LineDef",
 			"JobLogType", "CJobTypeFeeType" };
 
 		/// <summary>Logs the operator in and fills the session; returns the reason when the start is refused, else null.</summary>
