@@ -117,8 +117,8 @@ INSERT INTO TextTemplate VALUES ('2', '放货通知', '[客户]', '尊敬的[客
 -- as a dialog when Attribute2 is set) and the rights the forms check by key or id.
 INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, IsUsed, SN) VALUES ('MH', 'Menu', NULL, 'SysMng', '系统管理', 1, 1);
 
-INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, IsUsed, Attribute2, DllName, ModuleName, SN) VALUES ('MH01', 'Menu', 'MH', 'frmCoagentMng', '合作伙伴管理', 1, NULL, 'WinSysMng.dll', 'DormeVan.WinSysMng.frmCoagentMng', 1);
-INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, IsUsed, Attribute2, DllName, ModuleName, SN) VALUES ('MH02', 'Menu', 'MH', 'frmHKECoagentMng', '中港快运客户管理', 1, NULL, 'WinSysMng.dll', 'DormeVan.WinSysMng.frmHKECoagentMng', 2);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, IsUsed, Attribute2, DllName, ModuleName, SN) VALUES ('MH10', 'Menu', 'MH', 'frmCoagentMng', '合作伙伴管理', 1, NULL, 'WinSysMng.dll', 'DormeVan.WinSysMng.frmCoagentMng', 1);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, IsUsed, Attribute2, DllName, ModuleName, SN) VALUES ('MH11', 'Menu', 'MH', 'frmHKECoagentMng', '中港快运客户管理', 1, NULL, 'WinSysMng.dll', 'DormeVan.WinSysMng.frmHKECoagentMng', 2);
 INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, IsUsed, Attribute2, DllName, ModuleName, SN) VALUES ('MH03', 'Menu', 'MH', 'frmBranchMng', '分公司管理', 1, '1', 'WinSysMng.dll', 'DormeVan.WinSysMng.frmBranchMng', 3);
 INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, IsUsed, Attribute2, DllName, ModuleName, SN) VALUES ('MH04', 'Menu', 'MH', 'frmBranchBankMng', '分公司银行帐户', 1, '1', 'WinSysMng.dll', 'DormeVan.WinSysMng.frmBranchBankMng', 4);
 INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, IsUsed, Attribute2, DllName, ModuleName, SN) VALUES ('MH05', 'Menu', 'MH', 'frmPortMng', '港口管理', 1, '1', 'WinSysMng.dll', 'DormeVan.WinSysMng.frmPortMng', 5);
@@ -134,5 +134,27 @@ INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjN
 INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, IsUsed, Attribute2, DllName, ModuleName, SN) VALUES ('MH46', 'Menu', 'MH', 'frmExchangeRateMng', '汇率管理', 1, NULL, 'WinUI.exe', 'DormeVan.WinMain.frmExchangeRateMng', 15);
 INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, IsUsed, Attribute2, DllName, ModuleName, SN) VALUES ('MH99', 'Menu', 'MH', 'frmAbout', '关于', 1, '1', 'WinSysMng.dll', 'DormeVan.WinSysMng.frmAbout', 16);
 
+-- Rights within the screens, keyed by their screen's SecuObjID.
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH10CI01', 'CtrlItem', NULL, 'CanNewCoagentCustomer', '新增客户', NULL, 1, 1);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH10CI02', 'CtrlItem', NULL, 'CanNewCoagentShipper', '新增发货人', NULL, 1, 2);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH10CI03', 'CtrlItem', NULL, 'CanNewCoagentConsignee', '新增收货人', NULL, 1, 3);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH10CI04', 'CtrlItem', NULL, 'CanNewCoagentCargo', '新增货代', NULL, 1, 4);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH10CI05', 'CtrlItem', NULL, 'CanNewCoagentCarrier', '新增承运人', NULL, 1, 5);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH10CI06', 'CtrlItem', NULL, 'CanNewCoagentCustomsBroker', '新增报关行', NULL, 1, 6);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH10CI07', 'CtrlItem', NULL, 'CanNewCoagentExpress', '新增快递公司', NULL, 1, 7);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH10CI08', 'CtrlItem', NULL, 'CanNewCoagentTrucker', '新增车队', NULL, 1, 8);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH10CI09', 'CtrlItem', NULL, 'CanNewCoagentAgent', '新增代理', NULL, 1, 9);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH10CI10', 'CtrlItem', NULL, 'CanNewCoagentSpecial', '新增特殊单位', NULL, 1, 10);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH10CI11', 'CtrlItem', NULL, 'CanNewCoagentWarehouse', '新增仓库', NULL, 1, 11);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH10CI12', 'CtrlItem', NULL, 'CanModifyCoagentName', '修改合作伙伴名称', NULL, 1, 12);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH10NC12', 'NoControl', NULL, 'CoagentCreditInfo', '查看信用信息', NULL, 1, 13);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH41NC01', 'NoControl', NULL, 'CanAssignAllRoles', '可分配所有角色', NULL, 1, 1);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH41CI01', 'CtrlItem', NULL, 'OperatorList', '用户列表', NULL, 1, 2);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH41CI01SS01', 'SecuString', NULL, 'OperatorScopeBranch', '本分公司', 'OperatorScope', 1, 1);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH41CI01SS02', 'SecuString', NULL, 'OperatorScopeAll', '所有分公司', 'OperatorScope', 1, 2);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH41NT01', 'Notice', NULL, 'OperatorExpireNotice', '用户到期提醒', NULL, 1, 3);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH41QS01', 'QueryScheme', NULL, 'OperatorQuery', '用户查询方案', NULL, 1, 4);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH41UI01', 'UIControl', NULL, 'OperatorPhone', '显示用户电话', NULL, 1, 5);
+
 -- The administrator's role holds every right.
-INSERT INTO RoleDef (RoleDefID, RoleID, SecuObjID) SELECT 'A' || SecuObjID, 'ADMIN', SecuObjID FROM SecuObj;
+INSERT INTO RoleDef (RoleID, SecuObjID) SELECT 'ADMIN', SecuObjID FROM SecuObj;

@@ -1178,7 +1178,7 @@ namespace DormeVan.WinSysMng
                 roleidlist = "''";
             dsSecuObjDefaultWindow = WebServicesLayer.GetSecuObjByCondition(string.Format(
                 @" WHERE SecuObjCatalogID='Menu' AND Attribute2 IS NULL AND ParentID IS NOT NULL AND DllName IS NOT NULL AND
-						SecuObjID IN (SELECT SecuObjID FROM OperatorRole WHERE RoleID IN ({0})) ORDER BY SecuObjID", roleidlist));
+						SecuObjID IN (SELECT SecuObjID FROM RoleDef WHERE RoleID IN ({0})) ORDER BY SecuObjID", roleidlist));
 
             LoadUGDefaultWindow();
             string secucobjid;

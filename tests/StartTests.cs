@@ -20,6 +20,7 @@ namespace DormeVan.Tests
 					ToolStripMenuItem root = (ToolStripMenuItem)main.MainMenuStrip.Items["MH"];
 					Assert.Equal("系统管理", root.Text);
 					Assert.True(root.DropDownItems.ContainsKey("MH05"));
+					Assert.True(Helper.IsAuthorized("CanModifyCoagentName"));
 				}
 			});
 		}

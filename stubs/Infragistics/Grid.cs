@@ -241,6 +241,10 @@ namespace Infragistics.Win.UltraWinGrid
 				if (dataView == null) return;
 				UltraGridBand band = new UltraGridBand(dataView.Table.TableName, -1);
 				UltraGridBand design = DisplayLayout.BandsSerializer.Count > 0 ? DisplayLayout.BandsSerializer[0] : null;
+				// The designer's unbound columns (a DataType and no data column) hold their values beside the data.
+				if (design != null)
+					foreach (UltraGridColumn col in design.Columns)
+						if (col.DataType != null && !dataView.Table.Columns.Contains(col.Key)) dataView.Table.Columns.Add(col.Key, col.DataType);
 				foreach (DataColumn dc in dataView.Table.Columns)
 				{
 					UltraGridColumn col = new UltraGridColumn(dc.ColumnName, dc.Ordinal + (design == null ? 0 : 1000));

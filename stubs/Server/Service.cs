@@ -99,15 +99,16 @@ namespace DormeVan.Server
 					foreach (DataTable dt in ds.Tables)
 					{
 						if (dt.GetChanges() == null) continue;
-						List<string> columns = TableColumns(conn, dt.TableName);
+						List<string> key;
+						List<string> columns = TableColumns(conn, dt.TableName, out key);
 						foreach (DataRow row in dt.Rows)
 						{
 							if (row.RowState == DataRowState.Unchanged) continue;
 							if (row.RowState == DataRowState.Added)
 								foreach (KeyValuePair<string, string> k in keys)
 									if (dt.Columns.Contains(k.Key) && Convert.ToString(row[k.Key]) == "") row[k.Key] = k.Value;
-							string saved = SaveRow(conn, dt.TableName, columns, columns[0], row);
-							if (row.RowState != DataRowState.Deleted) savedKeys[columns[0]] = saved;
+							SaveRow(conn, dt.TableName, columns, key, row);
+							if (row.RowState != DataRowState.Deleted && key.Count == 1) savedKeys[key[0]] = Convert.ToString(row[key[0]]);
 						}
 					}
 					foreach (KeyValuePair<string, string> k in savedKeys) keys[k.Key] = k.Value;
@@ -117,30 +118,42 @@ namespace DormeVan.Server
 			foreach (DataSet ds in sets) if (ds != null) ds.AcceptChanges();
 		}
 
-		static List<string> TableColumns(SqliteConnection conn, string table)
+		/// <summary>The table's columns, and in key its primary key (its first column when it declares none).</summary>
+		static List<string> TableColumns(SqliteConnection conn, string table, out List<string> key)
 		{
 			List<string> columns = new List<string>();
+			SortedList<long, string> pk = new SortedList<long, string>();
 			using (SqliteCommand cmd = new SqliteCommand("PRAGMA table_info(" + table + ")", conn))
 			using (SqliteDataReader r = cmd.ExecuteReader())
-				while (r.Read()) columns.Add(r.GetString(1));
+				while (r.Read())
+				{
+					columns.Add(r.GetString(1));
+					if (r.GetInt64(5) > 0) pk.Add(r.GetInt64(5), r.GetString(1));
+				}
 			if (columns.Count == 0) throw new DataException("Invalid object name '" + table + "'.");
+			key = pk.Count > 0 ? new List<string>(pk.Values) : new List<string>(new string[] { columns[0] });
 			return columns;
 		}
 
-		static string SaveRow(SqliteConnection conn, string table, List<string> columns, string key, DataRow row)
+		static void SaveRow(SqliteConnection conn, string table, List<string> columns, List<string> key, DataRow row)
 		{
 			using (SqliteCommand cmd = conn.CreateCommand())
 			{
+				List<string> where = new List<string>();
+				if (row.RowState != DataRowState.Added)
+					for (int i = 0; i < key.Count; i++)
+					{
+						where.Add(key[i] + "=@k" + i);
+						cmd.Parameters.AddWithValue("@k" + i, row[key[i], DataRowVersion.Original]);
+					}
 				if (row.RowState == DataRowState.Deleted)
 				{
-					cmd.CommandText = "DELETE FROM " + table + " WHERE " + key + "=@key";
-					cmd.Parameters.AddWithValue("@key", row[key, DataRowVersion.Original]);
+					cmd.CommandText = "DELETE FROM " + table + " WHERE " + string.Join(" AND ", where.ToArray());
 					cmd.ExecuteNonQuery();
-					return Convert.ToString(row[key, DataRowVersion.Original]);
+					return;
 				}
-				bool hasTimeStamp = columns.Contains("TimeStamp");
-				if (row.RowState == DataRowState.Added && Convert.ToString(row[key]) == "")
-					row[key] = NewKey(conn, table, key);
+				if (row.RowState == DataRowState.Added && key.Count == 1 && Convert.ToString(row[key[0]]) == "")
+					row[key[0]] = NewKey(conn, table, key[0]);
 				List<string> names = new List<string>();
 				foreach (string c in columns)
 					if (row.Table.Columns.Contains(c) && c != "TimeStamp")
@@ -149,7 +162,7 @@ namespace DormeVan.Server
 						object v = row[c];
 						cmd.Parameters.AddWithValue("@p" + names.Count, v is bool ? ((bool)v ? 1 : 0) : v);
 					}
-				if (hasTimeStamp)
+				if (columns.Contains("TimeStamp"))
 				{
 					names.Add("TimeStamp");
 					cmd.Parameters.AddWithValue("@p" + names.Count, NextTimeStamp(conn, table));
@@ -164,19 +177,18 @@ namespace DormeVan.Server
 				{
 					List<string> sets = new List<string>();
 					for (int i = 0; i < names.Count; i++) sets.Add(names[i] + "=@p" + (i + 1));
-					cmd.CommandText = "UPDATE " + table + " SET " + string.Join(",", sets.ToArray()) + " WHERE " + key + "=@key";
-					cmd.Parameters.AddWithValue("@key", row[key, DataRowVersion.Original]);
+					cmd.CommandText = "UPDATE " + table + " SET " + string.Join(",", sets.ToArray()) + " WHERE " + string.Join(" AND ", where.ToArray());
 				}
 				cmd.ExecuteNonQuery();
-				return Convert.ToString(row[key]);
 			}
 		}
 
 		/// <summary>A new key for the table's first column, never handed out before.</summary>
 		public string NextKey(string table)
 		{
+			List<string> key;
 			using (SqliteConnection conn = Open())
-				return NewKey(conn, table, TableColumns(conn, table)[0]);
+				return NewKey(conn, table, TableColumns(conn, table, out key)[0]);
 		}
 
 		static string NewKey(SqliteConnection conn, string table, string key)

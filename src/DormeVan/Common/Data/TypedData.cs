@@ -126,7 +126,7 @@ namespace DormeVan.Common.Data
 
 	public class OperatorDefaultWindowData : DataSet
 	{
-		public OperatorDefaultWindowData() { TypedData.AddTable(this, "OperatorDefaultWindow", "OperatorDefaultWindowID, OperatorID, SecuObjID"); }
+		public OperatorDefaultWindowData() { TypedData.AddTable(this, "OperatorDefaultWindow", "OperatorID, SecuObjID"); }
 	}
 
 	public class SecuObjData : DataSet
@@ -141,7 +141,7 @@ namespace DormeVan.Common.Data
 
 	public class RoleDefData : DataSet
 	{
-		public RoleDefData() { TypedData.AddTable(this, "RoleDef", "RoleDefID, RoleID, SecuObjID"); }
+		public RoleDefData() { TypedData.AddTable(this, "RoleDef", "RoleID, SecuObjID"); }
 	}
 
 	public class TemplateData : DataSet
