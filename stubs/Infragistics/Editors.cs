@@ -19,7 +19,12 @@ namespace Infragistics.Win.UltraWinEditors
 		public ScrollBars Scrollbars { get { return ScrollBars; } set { ScrollBars = value; } }
 		[Bindable(true)]
 		public object Value { get { return Text; } set { Text = value == null ? "" : value.ToString(); } }
-		protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); if (ValueChanged != null) ValueChanged(this, e); }
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			Bindings.Write(this, Text, "Text", "Value");
+			if (ValueChanged != null) ValueChanged(this, e);
+		}
 		public void BeginInit() { }
 		public void EndInit() { }
 	}
@@ -41,7 +46,12 @@ namespace Infragistics.Win.UltraWinEditors
 				else CheckState = Convert.ToBoolean(value) ? CheckState.Checked : CheckState.Unchecked;
 			}
 		}
-		protected override void OnCheckStateChanged(EventArgs e) { base.OnCheckStateChanged(e); if (CheckedValueChanged != null) CheckedValueChanged(this, e); }
+		protected override void OnCheckStateChanged(EventArgs e)
+		{
+			base.OnCheckStateChanged(e);
+			Bindings.Write(this, CheckedValue, "CheckedValue", "Checked");
+			if (CheckedValueChanged != null) CheckedValueChanged(this, e);
+		}
 		public void BeginInit() { }
 		public void EndInit() { }
 	}
@@ -74,6 +84,7 @@ namespace Infragistics.Win.UltraWinEditors
 					if (!empty) base.Value = value is DateTime ? (DateTime)value : DateTime.Parse(value.ToString(), CultureInfo.CurrentCulture);
 				}
 				finally { setting = false; }
+				Bindings.Write(this, Value, "Value");
 				if (wasEmpty != empty && ValueChanged != null) ValueChanged(this, EventArgs.Empty);
 			}
 		}
@@ -82,6 +93,7 @@ namespace Infragistics.Win.UltraWinEditors
 		{
 			if (!setting) empty = ShowCheckBox && !Checked;
 			base.OnValueChanged(e);
+			if (!setting) Bindings.Write(this, Value, "Value");
 			if (ValueChanged != null) ValueChanged(this, e);
 		}
 		public void BeginInit() { }
@@ -113,7 +125,12 @@ namespace Infragistics.Win.UltraWinEditors
 			}
 			set { Text = value == null || value == DBNull.Value ? "" : Convert.ToString(value, CultureInfo.CurrentCulture); }
 		}
-		protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); if (ValueChanged != null) ValueChanged(this, e); }
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			Bindings.Write(this, Value, "Value", "Text");
+			if (ValueChanged != null) ValueChanged(this, e);
+		}
 		public void BeginInit() { }
 		public void EndInit() { }
 	}
@@ -140,6 +157,7 @@ namespace Infragistics.Win.UltraWinEditors
 				if (checkedIndex == value) return;
 				checkedIndex = value;
 				for (int i = 0; i < Controls.Count; i++) ((RadioButton)Controls[i]).Checked = i == value;
+				Bindings.Write(this, Value, "Value");
 				if (ValueChanged != null) ValueChanged(this, EventArgs.Empty);
 			}
 		}

@@ -445,6 +445,7 @@ namespace Infragistics.Win.UltraWinGrid
 		protected override void OnSelectedIndexChanged(EventArgs e)
 		{
 			base.OnSelectedIndexChanged(e);
+			Bindings.Write(this, Value, "Value");
 			if (ValueChanged != null) ValueChanged(this, e);
 		}
 		public void BeginInit() { }

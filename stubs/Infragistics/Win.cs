@@ -2,10 +2,30 @@
 // appearances and the designers' display settings are plain values; value lists do the real work.
 using System;
 using System.Collections;
+using System.Data;
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace Infragistics.Win
 {
+	/// <summary>
+	/// The editors hand a changed value to their bindings at once: Mono's CurrencyManager.EndCurrentEdit,
+	/// unlike the framework's, does not pull the controls' values before a save.
+	/// </summary>
+	internal static class Bindings
+	{
+		internal static void Write(Control control, object value, params string[] properties)
+		{
+			foreach (Binding b in control.DataBindings)
+			{
+				if (Array.IndexOf(properties, b.PropertyName) < 0 || b.BindingManagerBase == null || b.BindingManagerBase.Count == 0) continue;
+				DataRowView row = b.BindingManagerBase.Current as DataRowView;
+				if (row == null || Convert.ToString(row[b.BindingMemberInfo.BindingField]) == Convert.ToString(value)) continue;
+				b.WriteValue();
+			}
+		}
+	}
+
 	public enum VAlign { Default, Top, Middle, Bottom }
 	public enum HAlign { Default, Left, Center, Right }
 	public enum Alpha { Default, UseAlphaLevel, Opaque, Transparent }

@@ -1,0 +1,155 @@
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DormeVan.Common;
+using DormeVan.WinMain;
+using DormeVan.WinSysMng;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinTree;
+using Xunit;
+
+namespace DormeVan.Tests
+{
+	public class OperatorRoleTests
+	{
+		static T Open<T>(string mode, string id) where T : frmBaseMng, new()
+		{
+			T f = new T();
+			f.mode = mode;
+			f.id = id;
+			f.Show();
+			Ui.Pump();
+			return f;
+		}
+
+		static UltraTreeNode Node(UltraTree tree, string key)
+		{
+			return Find(tree.Nodes, key);
+		}
+
+		static UltraTreeNode Find(TreeNodesCollection nodes, string key)
+		{
+			foreach (UltraTreeNode n in nodes)
+			{
+				if (n.Key == key) return n;
+				UltraTreeNode found = Find(n.Nodes, key);
+				if (found != null) return found;
+			}
+			return null;
+		}
+
+		[Fact]
+		public void AddsAnOperatorWithPasswordRolesAndDefaultWindowsWhoThenLogsIn()
+		{
+			Ui.Run(delegate
+			{
+				frmOperatorMng f = Open<frmOperatorMng>("N", "");
+				using (Dialogs d = new Dialogs().On<frmSetPasswd>(delegate (frmSetPasswd p)
+				{
+					Ui.Type(p, "UTEPasswd", "abc");
+					Ui.Type(p, "UTEPasswd2", "abc");
+					Ui.Click(p, "UBOK");
+				}).Reply(DialogResult.No))
+				{
+					Ui.Type(f, "UTEOperatorID", "admin");
+					Ui.Leave(f, "UTEOperatorID");
+					Ui.Type(f, "UTEOperatorID", "zhang");
+					Ui.Type(f, "UTEOperatorName", "张三");
+					Ui.Type(f, "UTEPhone", "0755-1111111");
+					Ui.Type(f, "UTEFax", "0755-1111112");
+					Ui.AddGridRow(Ui.Field<UltraGrid>(f, "UGRole"), "RoleID", "ADMIN");
+					UltraTabControl tabs = Ui.Field<UltraTabControl>(f, "UTCInfo");
+					tabs.SelectedTab = tabs.Tabs["DefaultWindow"];
+					UltraGrid windows = Ui.Field<UltraGrid>(f, "UGDefaultWindow");
+					windows.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["SecuObjID"].Value == "MH07").Cells["Checked"].Value = true;
+					Ui.Click(f, "UBSetPasswd");
+					Ui.Click(f, "UBSave");
+					Assert.Equal(new[] { "用户名：admin 已经被使用，请选择其他编号", "保存成功,是否继续添加?" }, d.Messages.ToArray());
+				}
+				Assert.Equal("张三", frmMain.memoryDB.Tables["Operator"].Select("OperatorID='zhang'")[0]["OperatorName"]);
+				Assert.Equal("ADMIN", WebServicesLayer.GetOperatorRoleByOperatorID("zhang").Tables[0].Rows[0]["RoleID"]);
+				Assert.Equal("MH07", WebServicesLayer.GetDataSetBySQLCmd("SELECT SecuObjID FROM OperatorDefaultWindow WHERE OperatorID='zhang'").Tables[0].Rows[0][0]);
+				Assert.Null(frmMain.Login("zhang", "abc"));
+				Assert.Equal("zhang", frmMain.operatorID);
+			});
+		}
+
+		[Fact]
+		public void ANewOperatorGetsTheDefaultPasswordAndAnEditKeepsIt()
+		{
+			Ui.Run(delegate
+			{
+				frmOperatorMng f = Open<frmOperatorMng>("N", "");
+				Ui.Type(f, "UTEOperatorID", "li");
+				Ui.Type(f, "UTEOperatorName", "李四");
+				Ui.Type(f, "UTEPhone", "1");
+				Ui.Type(f, "UTEFax", "2");
+				Ui.AddGridRow(Ui.Field<UltraGrid>(f, "UGRole"), "RoleID", "CLERK");
+				using (Dialogs d = new Dialogs().Reply(DialogResult.No)) Ui.Click(f, "UBSave");
+
+				frmOperatorMng edit = Open<frmOperatorMng>("M", "li");
+				Assert.Equal("修改用户", edit.Text);
+				Ui.Type(edit, "UTEPhone", "0755-2222222");
+				using (Dialogs d = new Dialogs())
+				{
+					Ui.Click(edit, "UBSave");
+					Assert.Equal(new[] { "保存成功!" }, d.Messages.ToArray());
+				}
+				Assert.Equal("0755-2222222", WebServicesLayer.GetOperatorByOperatorID("li").Tables[0].Rows[0]["Phone"]);
+				Assert.Null(frmMain.Login("li", "123"));
+			});
+		}
+
+		[Fact]
+		public void AddsARoleWithRightsFromTheTreeThenReopensIt()
+		{
+			Ui.Run(delegate
+			{
+				frmRoleMng2 f = Open<frmRoleMng2>("N", "");
+				UltraTree tree = Ui.Field<UltraTree>(f, "UTMenu");
+				Ui.Type(f, "UTERoleNameCN", "港口管理员");
+				tree.ActiveNode = Node(tree, "MH41");
+				Ui.Field<MenuItem>(f, "menuItem1").PerformClick();
+				Assert.Equal(CheckState.Checked, Node(tree, "MH41NC01").CheckedState);
+				Ui.Field<MenuItem>(f, "menuItem2").PerformClick();
+				Assert.Equal(CheckState.Unchecked, Node(tree, "MH41NC01").CheckedState);
+				Node(tree, "MH05").CheckedState = CheckState.Checked;
+				using (Dialogs d = new Dialogs())
+				{
+					Ui.Click(f, "UBSave");
+					Assert.Equal(new[] { "保存成功！" }, d.Messages.ToArray());
+				}
+				Assert.Equal("M", f.mode);
+				string[] rights = WebServicesLayer.GetRoleDefByRoleID(f.id).Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["SecuObjID"]).ToArray();
+				Assert.Equal(new[] { "MH05" }, rights);
+
+				frmRoleMng2 reopened = Open<frmRoleMng2>("M", f.id);
+				Assert.Equal("港口管理员", Ui.Field<Control>(reopened, "UTERoleNameCN").Text);
+				UltraTree tree2 = Ui.Field<UltraTree>(reopened, "UTMenu");
+				Assert.Equal(CheckState.Checked, Node(tree2, "MH05").CheckedState);
+				Assert.Equal(CheckState.Unchecked, Node(tree2, "MH06").CheckedState);
+			});
+		}
+
+		[Fact]
+		public void CopiesTheRightsOfAnotherRole()
+		{
+			Ui.Run(delegate
+			{
+				frmRoleMng2 f = Open<frmRoleMng2>("M", "CLERK");
+				using (Dialogs d = new Dialogs().On<frmRoleMngCopyFrom>(delegate (frmRoleMngCopyFrom c)
+				{
+					UltraGrid roles = Ui.Field<UltraGrid>(c, "UGRole");
+					roles.ActiveRow = roles.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["RoleID"].Value == "ADMIN");
+					Ui.Click(c, "UBOK");
+				}))
+				{
+					Ui.Click(f, "UBCopyFrom");
+					Ui.Click(f, "UBSave");
+				}
+				Assert.Equal(frmMain.memoryDB.Tables["RoleDef"].Select("RoleID='ADMIN'").Length, WebServicesLayer.GetRoleDefByRoleID("CLERK").Tables[0].Rows.Count);
+			});
+		}
+	}
+}
