@@ -30,8 +30,9 @@ namespace DormeVan.Tests
 				}
 			});
 			thread.SetApartmentState(ApartmentState.STA);
+			thread.IsBackground = true;
 			thread.Start();
-			thread.Join();
+			if (!thread.Join(120000)) throw new TimeoutException("the job did not end (a dialog left unanswered?)");
 			if (error != null) throw new Exception(error.Message, error);
 		}
 

@@ -412,19 +412,25 @@ namespace Infragistics.Win.UltraWinGrid
 			object source = dataSource is DataTable ? ((DataTable)dataSource).DefaultView : dataSource;
 			if (source is DataSet && ((DataSet)source).Tables.Count > 0) source = ((DataSet)source).Tables[0].DefaultView;
 			string value = ValueMember, display = DisplayMember;
-			base.DataSource = null;
-			base.DataSource = source;
-			if (display != "") DisplayMember = display;
-			if (value != "") ValueMember = value;
-			SelectedIndex = -1;
+			binding = true;
+			try
+			{
+				base.DataSource = null;
+				base.DataSource = source;
+				if (display != "") DisplayMember = display;
+				if (value != "") ValueMember = value;
+				SelectedIndex = -1;
+			}
+			finally { binding = false; }
 		}
-		/// <summary>The selected row's ValueMember, DBNull when nothing is selected.</summary>
+		bool binding;
+		/// <summary>The selected row's ValueMember, null when nothing is selected.</summary>
 		[Bindable(true)]
 		public object Value
 		{
 			get
 			{
-				if (SelectedIndex < 0) return DBNull.Value;
+				if (SelectedIndex < 0) return null;
 				DataRowView drv = SelectedItem as DataRowView;
 				return drv != null && ValueMember != "" ? drv[ValueMember] : SelectedItem;
 			}
@@ -445,6 +451,7 @@ namespace Infragistics.Win.UltraWinGrid
 		protected override void OnSelectedIndexChanged(EventArgs e)
 		{
 			base.OnSelectedIndexChanged(e);
+			if (binding) return;
 			Bindings.Write(this, Value, "Value");
 			if (ValueChanged != null) ValueChanged(this, e);
 		}
