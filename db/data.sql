@@ -43,6 +43,13 @@ INSERT INTO CodeTableMng VALUES ('24', 24, '基础代码', '行业', 'STrade', N
 INSERT INTO CodeTableMng VALUES ('25', 25, '基础代码', '公文类型', 'OfficialFileType', NULL, 1);
 INSERT INTO CodeTableMng VALUES ('26', 26, '基础代码', '报关地点', 'CJobSite', NULL, 1);
 INSERT INTO CodeTableMng VALUES ('27', 27, '基础代码', '报关类型', 'CJobType', NULL, 1);
+INSERT INTO CodeTableMng VALUES ('28', 28, '港口', '港口', 'Port', 'ORDER BY PortName', 0);
+INSERT INTO CodeTableMngDetail VALUES ('1', '28', 'PortID', 1, '编号', 0, NULL, NULL, NULL, NULL);
+INSERT INTO CodeTableMngDetail VALUES ('2', '28', 'PortName', 0, '港口名称', 0, NULL, NULL, NULL, NULL);
+INSERT INTO CodeTableMngDetail VALUES ('3', '28', 'CountryID', 0, '国家', 1, 'Country', 'CountryID', 'CountryDefCN', 'CN');
+INSERT INTO CodeTableMngDetail VALUES ('4', '28', 'RegionID', 0, '地区', 1, 'Region', 'RegionID', 'RegionDefCN', NULL);
+INSERT INTO CodeTableMngDetail VALUES ('5', '28', 'IsBase', 0, '基本港', 0, NULL, NULL, NULL, NULL);
+INSERT INTO CodeTableMngDetail VALUES ('6', '28', 'Memo', 0, '备注', 0, NULL, NULL, NULL, NULL);
 
 -- Code rows.
 INSERT INTO CoagentStatus (CoagentStatusID, CoagentStatusDefCN, CoagentStatusDefEN, CoagentStatusDefBIG) VALUES ('Normal', '正常', 'Normal', '正常');

@@ -611,7 +611,7 @@ namespace DormeVan.WinSysMng
 						// as a pending change and goes to the server on the next save.
 						if(mode == "TR")
 						{
-							dtTRegion.Rows.Add(drtregion);
+							dtTRegion.ImportRow(drtregion);
 						}
 						dtTRegion.TableName = "CodeTable";
 						tableName = "TRegion";

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -67,20 +68,40 @@ namespace DormeVan.Tests
 			typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(form, control), new object[] { EventArgs.Empty });
 		}
 
-		/// <summary>Types a new row into the grid's add-row, cell by cell, as the user does.</summary>
+		/// <summary>Adds a row to the grid (the Insert key) and types its cells, as the user does.</summary>
 		public static void AddGridRow(DataGridView grid, params object[] keysAndValues)
 		{
+			Key(grid, Keys.Insert);
+			int row = grid.CurrentCell.RowIndex;
 			for (int i = 0; i < keysAndValues.Length; i += 2)
 			{
-				int rowIndex = i == 0 ? grid.NewRowIndex : grid.NewRowIndex - 1;
-				grid.CurrentCell = grid.Rows[rowIndex].Cells[(string)keysAndValues[i]];
+				grid.CurrentCell = grid.Rows[row].Cells[(string)keysAndValues[i]];
 				grid.BeginEdit(false);
 				if (grid.EditingControl is ComboBox) ((ComboBox)grid.EditingControl).SelectedValue = keysAndValues[i + 1];
 				else grid.EditingControl.Text = Convert.ToString(keysAndValues[i + 1]);
 				grid.NotifyCurrentCellDirty(true);
 				grid.EndEdit();
 			}
-			grid.CurrentCell = null;
+		}
+
+		static void Key(DataGridView grid, Keys key)
+		{
+			typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(key) });
+		}
+
+		/// <summary>Selects the grid's row and presses Delete, as the user does.</summary>
+		public static void DeleteGridRow(DataGridView grid, int index)
+		{
+			grid.ClearSelection();
+			grid.CurrentCell = grid.Rows[index].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+			grid.Rows[index].Selected = true;
+			Key(grid, Keys.Delete);
+		}
+
+		/// <summary>Picks the list bar's item, as the user does.</summary>
+		public static void SelectItem(TreeView listBar, string key)
+		{
+			listBar.SelectedNode = listBar.Nodes.Find(key, true).Last();
 		}
 
 		/// <summary>Fills the file name into the open file dialog and presses its OK button.</summary>

@@ -49,7 +49,9 @@ namespace Infragistics.Win.UltraWinGrid
 
 	public class ColumnHeader
 	{
-		public string Caption { get; set; }
+		string caption;
+		internal UltraGridColumn column;
+		public string Caption { get { return caption; } set { caption = value; if (column != null && column.view != null) column.view.HeaderText = value; } }
 		public int VisiblePosition { get; set; }
 	}
 
@@ -62,7 +64,7 @@ namespace Infragistics.Win.UltraWinGrid
 	{
 		internal DataGridViewColumn view;
 		bool hidden;
-		public UltraGridColumn(string key) { Key = key; Header = new ColumnHeader(); Header.Caption = key; }
+		public UltraGridColumn(string key) { Key = key; Header = new ColumnHeader(); Header.Caption = key; Header.column = this; }
 		public UltraGridColumn(string key, int index) : this(key) { Header.VisiblePosition = index; }
 		public UltraGridColumn(string key, int index, bool hidden) : this(key, index) { Hidden = hidden; }
 		public string Key { get; private set; }
@@ -271,10 +273,14 @@ namespace Infragistics.Win.UltraWinGrid
 				}
 				ordered.Sort(new PositionComparer());
 				for (int i = 0; i < ordered.Count; i++) ((UltraGridColumn)ordered[i]).view.DisplayIndex = i;
-				AllowUserToAddRows = DisplayLayout.Override.AllowAddNew != AllowAddNew.Default && DisplayLayout.Override.AllowAddNew != AllowAddNew.No;
 				AllowUserToDeleteRows = DisplayLayout.Override.AllowDelete != DefaultableBoolean.False;
 				ReadOnly = false;
 				base.DataSource = dataView;
+				if (CanAddRows && ContextMenuStrip == null)
+				{
+					ContextMenuStrip = new ContextMenuStrip();
+					ContextMenuStrip.Items.Add("新增行", null, delegate { AddRow(); });
+				}
 			}
 			finally { binding = false; }
 		}
@@ -318,6 +324,7 @@ namespace Infragistics.Win.UltraWinGrid
 			DataView dataView = base.DataSource as DataView;
 			if (dataView == null) return;
 			foreach (DataRowView drv in dataView) if (drv.IsEdit || drv.IsNew) drv.EndEdit();
+			// A row added and left empty is not kept.
 			foreach (DataRow row in dataView.Table.Select("", "", DataViewRowState.Added))
 				if (Array.TrueForAll(row.ItemArray, delegate (object v) { return v == DBNull.Value; })) row.Delete();
 		}
@@ -364,34 +371,42 @@ namespace Infragistics.Win.UltraWinGrid
 			if (AfterCellUpdate != null) AfterCellUpdate(this, new CellEventArgs(new UltraGridRow(row).Cells[key]));
 		}
 
-		bool addingRow;
 		/// <summary>
-		/// The user starts a row in the add-row. Mono's grid comes back here while it adds the row and adds
-		/// a second one; the one left empty is dropped by UpdateData.
+		/// The add-row: with AllowAddNew, Insert (or the grid menu's 新增行) adds a row to the bound rows, gives it
+		/// the columns' DefaultCellValue, raises AfterRowInsert and moves to it. The grid's own add-row is not
+		/// used: Mono's adds rows twice and loses its place.
 		/// </summary>
-		protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+		void AddRow()
 		{
-			if (addingRow) { base.OnUserAddedRow(e); return; }
-			addingRow = true;
-			try { base.OnUserAddedRow(e); }
-			finally { addingRow = false; }
-			if (e.Row.Index < 1) return;
-			UltraGridRow row = new UltraGridRow(base.Rows[e.Row.Index - 1]);
-			if (row.ListObject == null) return;
+			DataView dataView = base.DataSource as DataView;
+			if (dataView == null || !CanAddRows) return;
+			if (IsCurrentCellInEditMode) EndEdit();
+			DataRowView drv = dataView.AddNew();
 			foreach (UltraGridColumn col in DisplayLayout.Bands[0].Columns)
-				if (col.DefaultCellValue != null) row.ListObject.Row[col.Key] = col.DefaultCellValue;
-			if (AfterRowInsert != null) AfterRowInsert(this, new RowEventArgs(row));
+				if (col.DefaultCellValue != null) drv[col.Key] = col.DefaultCellValue;
+			drv.EndEdit();
+			foreach (DataGridViewRow r in base.Rows)
+				if (r.DataBoundItem == drv)
+				{
+					if (AfterRowInsert != null) AfterRowInsert(this, new RowEventArgs(new UltraGridRow(r)));
+					ActiveRow = new UltraGridRow(r);
+				}
 		}
 
-		protected override void OnUserDeletingRow(DataGridViewRowCancelEventArgs e)
+		bool CanAddRows { get { return DisplayLayout.Override.AllowAddNew != AllowAddNew.Default && DisplayLayout.Override.AllowAddNew != AllowAddNew.No; } }
+
+		/// <summary>The Delete key: BeforeRowsDeleted may cancel, else the user confirms the prompt (Mono's grid deletes unasked).</summary>
+		protected override bool ProcessDataGridViewKey(KeyEventArgs e)
 		{
-			base.OnUserDeletingRow(e);
-			if (e.Cancel) return;
-			BeforeRowsDeletedEventArgs args = new BeforeRowsDeletedEventArgs(new UltraGridRow[] { new UltraGridRow(e.Row) }, true);
+			if (e.KeyCode == Keys.Insert && CanAddRows) { AddRow(); return true; }
+			if (e.KeyCode != Keys.Delete || IsCurrentCellInEditMode || !AllowUserToDeleteRows || SelectedRows.Count == 0) return base.ProcessDataGridViewKey(e);
+			ArrayList rows = new ArrayList();
+			foreach (DataGridViewRow r in SelectedRows) if (!r.IsNewRow) rows.Add(new UltraGridRow(r));
+			BeforeRowsDeletedEventArgs args = new BeforeRowsDeletedEventArgs((UltraGridRow[])rows.ToArray(typeof(UltraGridRow)), true);
 			if (BeforeRowsDeleted != null) BeforeRowsDeleted(this, args);
 			if (!args.Cancel && args.DisplayPromptMsg)
 				args.Cancel = MessageBox.Show("确定要删除选中的行吗?", Text, MessageBoxButtons.YesNo) != DialogResult.Yes;
-			e.Cancel = args.Cancel;
+			return args.Cancel || base.ProcessDataGridViewKey(e);
 		}
 	}
 

@@ -127,15 +127,21 @@ namespace DormeVan.WinMain
 		#endregion
 
 		#region Code tables
-		/// <summary>Saves the table "CodeTable" (cached layout ID, DefCN, DefEN, DefBIG) to the code table tableName.</summary>
+		/// <summary>Saves the table "CodeTable" (cached layout ID, DefCN, DefEN, DefBIG) to the code table tableName; new rows get their keys.</summary>
 		public static bool SaveCodeTable(string tableName, DataSet ds)
 		{
-			DataSet copy = ds.Copy();
-			DataTable dt = copy.Tables["CodeTable"];
-			dt.TableName = tableName;
-			foreach (string suffix in new string[] { "ID", "DefCN", "DefEN", "DefBIG" })
+			DataTable dt = ds.Tables["CodeTable"];
+			string[] suffixes = { "ID", "DefCN", "DefEN", "DefBIG" };
+			foreach (string suffix in suffixes)
 				if (dt.Columns.Contains(suffix)) dt.Columns[suffix].ColumnName = tableName + suffix;
-			return Save(copy);
+			dt.TableName = tableName;
+			try { return Save(ds); }
+			finally
+			{
+				dt.TableName = "CodeTable";
+				foreach (string suffix in suffixes)
+					if (dt.Columns.Contains(tableName + suffix)) dt.Columns[tableName + suffix].ColumnName = suffix;
+			}
 		}
 
 		public static bool SaveMoneyType(DataSet ds) { return Save(ds); }

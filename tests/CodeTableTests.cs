@@ -1,0 +1,100 @@
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DormeVan.WinMain;
+using DormeVan.WinSysMng;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinListBar;
+using Xunit;
+
+namespace DormeVan.Tests
+{
+	public class CodeTableTests
+	{
+		static T Open<T>() where T : Form, new()
+		{
+			T f = new T();
+			f.Show();
+			Ui.Pump();
+			return f;
+		}
+
+		static DataGridViewRow Row(UltraGrid grid, string column, string value)
+		{
+			return ((DataGridView)grid).Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && (string)r.Cells[column].FormattedValue == value);
+		}
+
+		[Fact]
+		public void EditsAndAddsCodesThenTheCacheHoldsThem()
+		{
+			Ui.Run(delegate
+			{
+				frmCodeTableMng f = Open<frmCodeTableMng>();
+				UltraGrid grid = Ui.Field<UltraGrid>(f, "UGCodeTable");
+				Ui.SelectItem(Ui.Field<UltraListBar>(f, "ULBNavigator"), "Country");
+				Assert.Equal(3, grid.Rows.Count);
+				Row(grid, "DefCN", "日本").Cells["DefEN"].Value = "Nippon";
+				Ui.AddGridRow(grid, "DefCN", "德国", "DefEN", "Germany");
+				using (Dialogs d = new Dialogs())
+				{
+					Ui.Click(f, "UBSave");
+					Assert.Equal(new[] { "保存成功!" }, d.Messages.ToArray());
+				}
+				DataTable country = frmMain.memoryDB.Tables["Country"];
+				Assert.Equal("Nippon", country.Select("DefCN='日本'")[0]["DefEN"]);
+				Assert.NotEqual("", country.Select("DefCN='德国'")[0]["ID"].ToString());
+				Assert.Equal(1, WebServicesLayer.GetDataSetBySQLCmd("SELECT * FROM Country WHERE CountryDefEN='Germany'").Tables[0].Rows.Count);
+			});
+		}
+
+		[Fact]
+		public void RefusesToDeleteCodesAndAsksToSaveWhenSwitching()
+		{
+			Ui.Run(delegate
+			{
+				frmCodeTableMng f = Open<frmCodeTableMng>();
+				UltraGrid grid = Ui.Field<UltraGrid>(f, "UGCodeTable");
+				UltraListBar bar = Ui.Field<UltraListBar>(f, "ULBNavigator");
+				Ui.SelectItem(bar, "PackType");
+				using (Dialogs d = new Dialogs().Reply(DialogResult.OK).Reply(DialogResult.Yes))
+				{
+					Ui.DeleteGridRow(grid, 0);
+					Assert.Equal(2, grid.Rows.Count);
+					Row(grid, "DefCN", "托盘").Cells["DefBIG"].Value = "棧板";
+					Ui.SelectItem(bar, "Region");
+					Assert.Equal(new[] { "代码表不能删除！", "数据已经修改！是否保存？", "保存成功!" }, d.Messages.ToArray());
+				}
+				Assert.Equal("棧板", frmMain.memoryDB.Tables["PackType"].Select("ID='PLT'")[0]["DefBIG"]);
+			});
+		}
+
+		[Fact]
+		public void TheSecondEditorAddsEditsAndDeletesRowsOfAConfiguredTable()
+		{
+			Ui.Run(delegate
+			{
+				frmCodeTableMng2 f = Open<frmCodeTableMng2>();
+				UltraGrid grid = Ui.Field<UltraGrid>(f, "UGCodeTable");
+				Ui.SelectItem(Ui.Field<UltraListBar>(f, "ULBNavigator"), "28");
+				Assert.Equal("港口名称", grid.Columns["PortName"].HeaderText);
+				Assert.False(grid.Columns["PortID"].Visible);
+				Assert.Equal("中国", Row(grid, "PortName", "盐田").Cells["CountryID"].FormattedValue);
+				Ui.AddGridRow(grid, "PortName", "横滨", "RegionID", "EC");
+				Row(grid, "PortName", "盐田").Cells["Memo"].Value = "深圳东";
+				using (Dialogs d = new Dialogs().Reply(DialogResult.Yes))
+				{
+					Ui.DeleteGridRow(grid, Row(grid, "PortName", "洛杉矶").Index);
+					Ui.Click(f, "UBSave");
+					Assert.Equal(new[] { "确定要删除选中的行吗?", "保存成功！" }, d.Messages.ToArray());
+				}
+				DataTable ports = WebServicesLayer.GetPortByCondition("WHERE 1=1").Tables[0];
+				Assert.Equal(new[] { "横滨", "盐田" }, ports.Rows.Cast<DataRow>().Select(r => (string)r["PortName"]).OrderBy(n => n).ToArray());
+				DataRow yokohama = ports.Select("PortName='横滨'")[0];
+				Assert.StartsWith("CT", (string)yokohama["PortID"]);
+				Assert.Equal("CN", yokohama["CountryID"]);
+				Assert.Equal("深圳东", ports.Select("PortName='盐田'")[0]["Memo"]);
+				Assert.Equal(2, frmMain.memoryDB.Tables["Port"].Rows.Count);
+			});
+		}
+	}
+}
