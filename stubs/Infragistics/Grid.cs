@@ -430,8 +430,12 @@ namespace Infragistics.Win.UltraWinGrid
 			binding = true;
 			try
 			{
+				if (list != null) { list.ListChanged -= BeforeListChanged; list.ListChanged -= AfterListChanged; }
 				base.DataSource = null;
+				list = source as IBindingList;
+				if (list != null) list.ListChanged += BeforeListChanged;
 				base.DataSource = source;
+				if (list != null) list.ListChanged += AfterListChanged;
 				if (display != "") DisplayMember = display;
 				if (value != "") ValueMember = value;
 				SelectedIndex = -1;
@@ -439,6 +443,25 @@ namespace Infragistics.Win.UltraWinGrid
 			finally { binding = false; }
 		}
 		bool binding;
+		IBindingList list;
+		object restoreValue;
+		bool restoring;
+
+		// Mono's ComboBox drops its selection when its list is reset (as DataSet.AcceptChanges does):
+		// the value is kept across the reset.
+		void BeforeListChanged(object sender, ListChangedEventArgs e)
+		{
+			if (e.ListChangedType != ListChangedType.Reset || binding) return;
+			restoreValue = Value;
+			restoring = binding = true;
+		}
+
+		void AfterListChanged(object sender, ListChangedEventArgs e)
+		{
+			if (!restoring) return;
+			Value = restoreValue;
+			restoring = binding = false;
+		}
 		/// <summary>The selected row's ValueMember, null when nothing is selected.</summary>
 		[Bindable(true)]
 		public object Value
