@@ -116,7 +116,9 @@ INSERT INTO SCustomer (SCustomerID, BranchID, SCustomerShort, SCustomerName, SCu
 INSERT INTO SCustomer (SCustomerID, BranchID, SCustomerShort, SCustomerName, SCustomerNameEN, SCustomerAddress, SCustomerStatusID, CreateID) VALUES ('2', 'SZ', '新星家具', '新星家具厂', 'New Star Furniture', '东莞市', 'Normal', 'admin');
 INSERT INTO TemplateType VALUES ('BL', '提单', 'Bill', 'BL.rpx', NULL);
 INSERT INTO TemplateType VALUES ('Invoice', '发票', 'Bill', 'Invoice.rpx', NULL);
-INSERT INTO TemplateType VALUES ('MonthStat', '月度统计', 'StatReport', 'MonthStat.rpx', NULL);
+INSERT INTO TemplateType VALUES ('StatReport', '统计报表', 'StatReport', 'MonthStat.rpx', NULL);
+INSERT INTO Template VALUES ('1', 'StatReport', 'RPT01', 1, NULL, '月度统计.rpx', X'3C4163746976655265706F7274734C61796F75742F3E', '1.0', NULL);
+INSERT INTO Template VALUES ('2', 'StatReport', 'RPT02', 1, NULL, '应收账款.rpx', X'3C4163746976655265706F7274734C61796F75742F3E', '1.0', NULL);
 INSERT INTO TextTemplate VALUES ('1', '到货通知', '[客户],[提单号]', '尊敬的[客户]：您的货物(提单号[提单号])已到港。');
 INSERT INTO TextTemplate VALUES ('2', '放货通知', '[客户]', '尊敬的[客户]：您的货物已放行。');
 
@@ -162,6 +164,10 @@ INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjN
 INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH41NT01', 'Notice', NULL, 'OperatorExpireNotice', '用户到期提醒', NULL, 1, 3);
 INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH41QS01', 'QueryScheme', NULL, 'OperatorQuery', '用户查询方案', NULL, 1, 4);
 INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH41UI01', 'UIControl', NULL, 'OperatorPhone', '显示用户电话', NULL, 1, 5);
+
+-- Statistical reports: their templates name them by SecuObjID; Attribute3 names the report's stored procedure.
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, SecuObjKey, SecuObjNameCN, IsUsed, Attribute3, SN) VALUES ('RPT01', 'Report', 'RptMonthStat', '月度统计报表', 1, 'RPT_MonthStat', 1);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, SecuObjKey, SecuObjNameCN, IsUsed, Attribute3, SN) VALUES ('RPT02', 'Report', 'RptReceivable', '应收账款报表', 1, 'RPT_Receivable', 2);
 
 -- The administrator's role holds every right.
 INSERT INTO RoleDef (RoleID, SecuObjID) SELECT 'ADMIN', SecuObjID FROM SecuObj;

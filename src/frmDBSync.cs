@@ -653,7 +653,7 @@ namespace DormeVan.WinSysMng
 
 				#region if pk is null, require to reset table pk
 				DataRow[] matchRowsSourceCols=dtSourceColumns.Select("TableName='"+tableName+"'");
-				DataRow[] matchRowsTargetCols=dtSourceColumns.Select("TableName='"+tableName+"'");
+				DataRow[] matchRowsTargetCols=dtTargetColumns.Select("TableName='"+tableName+"'");
 				tablesColOp.Add(tableName,DBNull.Value);
 				foreach(DataRow matchRowsTargetCol in matchRowsTargetCols)
 				{

@@ -1,0 +1,156 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DormeVan.WinMain;
+using DormeVan.WinSysMng;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace DormeVan.Tests
+{
+	public class DBSyncTests
+	{
+		[System.Runtime.InteropServices.DllImport("libc")]
+		static extern int symlink(string target, string link);
+
+		static string TempFile(string extension) { return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension); }
+
+		static frmDBSync OpenSync()
+		{
+			frmDBSync f = new frmDBSync();
+			f.Show();
+			Ui.Pump();
+			return f;
+		}
+
+		[Fact]
+		public void ListsTheTablesAndExportsATableToXml()
+		{
+			string xml = TempFile(".xml");
+			Ui.Run(delegate
+			{
+				frmDBSync f = OpenSync();
+				ComboBox tables = Ui.Field<ComboBox>(f, "CBTable");
+				Assert.Contains("Port", tables.Items.Cast<string>());
+				Assert.Contains("Coagent", tables.Items.Cast<string>());
+				tables.Text = "Port";
+				using (Dialogs d = new Dialogs().On<Form>(delegate (Form dialog) { Ui.AnswerFileDialog(dialog, xml); }))
+					Ui.Click(f, "UTExport");
+			});
+			DataSet ds = new DataSet();
+			ds.ReadXml(xml);
+			Assert.Equal(new[] { "盐田", "洛杉矶" }, ds.Tables["Port"].Rows.Cast<DataRow>().Select(r => (string)r["PortName"]).ToArray());
+		}
+
+		[Fact]
+		public void ImportsAnXmlIntoASyncScript()
+		{
+			string xml = TempFile(".xml"), script = TempFile(".sql");
+			Ui.Run(delegate
+			{
+				DataSet ds = WebServicesLayer.GetDataSetBySQLCmd("select * from Port");
+				ds.Tables[0].TableName = "Port";
+				ds.Tables[0].Rows[0]["Memo"] = "深圳东";
+				ds.Tables[0].Rows[1].Delete();
+				ds.Tables[0].Rows.Add("9", "釜山", "KR", null, false, null);
+				ds.AcceptChanges();
+				ds.WriteXml(xml, XmlWriteMode.WriteSchema);
+				frmDBSync f = OpenSync();
+				using (Dialogs d = new Dialogs().On<Form>(delegate (Form open) { Ui.AnswerFileDialog(open, xml); })
+					.Reply(DialogResult.Yes).On<Form>(delegate (Form save) { Ui.AnswerFileDialog(save, script); }))
+					Ui.Click(f, "UBImport");
+			});
+			string[] lines = File.ReadAllLines(script);
+			Assert.Contains("Update Port set PortName='盐田',CountryID='CN',RegionID='SC',IsBase=1,Memo='深圳东' where PortID='1';", lines);
+			Assert.Contains("Insert into Port (PortID,PortName,CountryID,IsBase) values ('9','釜山','KR',0);", lines);
+			Assert.Contains("Delete from Port where PortID='2';", lines);
+		}
+
+		[Fact]
+		public void TheSchemeStepsStopWithTheDatabasesError()
+		{
+			Ui.Run(delegate
+			{
+				frmDBSync f = OpenSync();
+				Exception e = Assert.ThrowsAny<Exception>(delegate { Ui.Click(f, "UBExportScheme"); });
+				Assert.Contains("syntax error", e.ToString());
+			});
+		}
+
+		[Fact]
+		public void ExportsAnEmptyReportProcedureScript()
+		{
+			string script = TempFile(".sql");
+			Ui.Run(delegate
+			{
+				frmDBSync f = OpenSync();
+				using (Dialogs d = new Dialogs().On<Form>(delegate (Form save) { Ui.AnswerFileDialog(save, script); }))
+					Ui.Click(f, "UBExportRptSP");
+			});
+			Assert.Equal("", File.ReadAllText(script));
+		}
+
+		[Fact]
+		public void ExportsAndImportsTheTemplatesThroughTheTemplatesFolder()
+		{
+			Directory.CreateDirectory("c:/RPT3");
+			// The working folder as the README sets it up: Directory.GetFiles("c:\RPT3") reads the link of that name.
+			if (!Directory.Exists("c:\\RPT3")) symlink("c:/RPT3", "c:\\RPT3");
+			Ui.Run(delegate
+			{
+				frmDBSync f = OpenSync();
+				using (Dialogs d = new Dialogs())
+				{
+					Ui.Click(f, "UBExportTemplate");
+					Assert.Equal(new[] { "模版保存完成!" }, d.Messages.ToArray());
+				}
+				Assert.True(File.Exists("c:/RPT3/RPT01_月度统计.rpx.rpx"));
+				File.WriteAllText("c:/RPT3/RPT01_月度统计.rpx.rpx", "<ActiveReportsLayout Version=\"3.1\"/>");
+				File.Copy("c:/RPT3/RPT02_应收账款.rpx.rpx", "c:/RPT3/RPT03_库存.rpx.rpx", true);
+				using (Dialogs d = new Dialogs())
+				{
+					Ui.Click(f, "UBImportTemplate");
+					Assert.Equal(new[] { "模版添加完成!" }, d.Messages.ToArray());
+				}
+				Assert.Equal("<ActiveReportsLayout Version=\"3.1\"/>", System.Text.Encoding.UTF8.GetString((byte[])WebServicesLayer.GetTemplateByTemplateID("1").Tables[0].Rows[0]["TemplateContent"]));
+				Assert.Equal("库存.rpx", WebServicesLayer.GetTemplateByCondition("WHERE SecuObjID='RPT03'").Tables[0].Rows[0]["TemplateDesc"]);
+			});
+			Directory.Delete("c:/RPT3", true);
+			File.Delete("c:\\RPT3");
+		}
+
+		[Fact]
+		public void ReportManagementListsSearchesAndExportsCheckedTemplates()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			Ui.Run(delegate
+			{
+				Ui.Click(OpenSync(), "UBImportRptSP");
+				frmReportMng f = Ui.OpenForms().OfType<frmReportMng>().Single();
+				Ui.Pump();
+				UltraGrid grid = Ui.Field<UltraGrid>(f, "UGModel");
+				Assert.Equal(2, grid.Rows.Count);
+				Assert.Equal("统计报表", grid.Rows[0].view.Cells["TemplateTypeID"].FormattedValue);
+				Ui.Type(f, "UTETemplateDesc", "应收");
+				Ui.Click(f, "UBPICSave");
+				Assert.Equal(1, grid.Rows.Count);
+				grid.Rows[0].Cells["IsChecked"].Value = true;
+				using (Dialogs d = new Dialogs().On<Form>(delegate (Form dialog)
+				{
+					FolderBrowserDialog browser = (FolderBrowserDialog)dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+					browser.SelectedPath = folder;
+					dialog.DialogResult = DialogResult.OK;
+				}))
+				{
+					Ui.Click(f, "UBExportTemplate");
+					Assert.Equal(new[] { "模板导出完成!" }, d.Messages.ToArray());
+				}
+			});
+			Assert.Equal("<ActiveReportsLayout/>", File.ReadAllText(Path.Combine(folder, "RPT02_应收账款.rpx.txt")));
+		}
+	}
+}
