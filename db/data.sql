@@ -14,6 +14,7 @@ INSERT INTO Operator (OperatorID, BranchID, OperatorTypeID, PasswdHash, Operator
 INSERT INTO Role VALUES ('ADMIN', '系统管理员', 'Administrator', '系統管理員', '所有权限');
 INSERT INTO Role VALUES ('CLERK', '文员', 'Clerk', '文員', NULL);
 INSERT INTO OperatorRole VALUES ('1', 'admin', 'ADMIN', NULL);
+INSERT INTO OperatorDefaultWindow VALUES ('admin', 'MH07');
 
 -- Code tables: CodeTableMng describes them for frmCodeTableMng2; IsSTDCodeTable 1 caches them as ID, DefCN, DefEN, DefBIG.
 INSERT INTO CodeTableMng VALUES ('1', 1, '基础代码', '合作伙伴状态', 'CoagentStatus', NULL, 1);

@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using DormeVan.WinMain;
 using Xunit;
@@ -22,6 +23,29 @@ namespace DormeVan.Tests
 					Assert.True(root.DropDownItems.ContainsKey("MH05"));
 					Assert.True(Helper.IsAuthorized("CanModifyCoagentName"));
 				}
+			});
+		}
+
+		[Fact]
+		public void OpensTheDefaultWindowsAndEveryScreenFromTheMenu()
+		{
+			Ui.Run(delegate
+			{
+				string log = System.IO.Path.ChangeExtension(DormeVan.SystemFrameworks.ApplicationConfiguration.DataFile, ".log");
+				frmMain main = new frmMain();
+				main.Show();
+				Ui.Pump();
+				Assert.IsType<DormeVan.WinSysMng.frmContainerSizeList>(main.MdiChildren.Single());
+				ToolStripMenuItem root = (ToolStripMenuItem)main.MainMenuStrip.Items["MH"];
+				foreach (ToolStripMenuItem item in root.DropDownItems)
+				{
+					using (Dialogs d = new Dialogs().On<Form>(delegate (Form dialog) { dialog.Close(); }))
+						item.PerformClick();
+					Ui.Pump();
+				}
+				Assert.Equal(new[] { "frmCoagentMng", "frmHKECoagentMng", "frmContainerSizeList", "frmCodeTableMng", "frmCodeTableMng2", "frmTextTemplateMng", "frmAuthorizeMachines", "frmExchangeRateMng" },
+					main.MdiChildren.Skip(1).Select(f => f.GetType().Name).ToArray());
+				Assert.False(System.IO.File.Exists(log), "no screen reported an exception");
 			});
 		}
 

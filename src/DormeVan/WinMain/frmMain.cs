@@ -106,6 +106,7 @@ namespace DormeVan.WinMain
 		{
 			Text = productName == "" ? "DormeVan" : productName;
 			IsMdiContainer = true;
+			Size = new System.Drawing.Size(1024, 768);
 			WindowState = FormWindowState.Maximized;
 			MainMenuStrip = new MenuStrip();
 			Controls.Add(MainMenuStrip);
