@@ -32,9 +32,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmAbout f = new frmAbout();
-				f.Show();
-				Ui.Pump();
+				frmAbout f = Ui.Show<frmAbout>();
 				Assert.Equal("DormeVan 物流管理系统", Ui.Field<UltraLabel>(f, "ULProductName").Text);
 				ListBox files = Ui.Field<ListBox>(f, "LBFile");
 				Assert.Equal(3, files.Items.Count);
@@ -51,9 +49,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmAuthorizeMachines f = new frmAuthorizeMachines();
-				f.Show();
-				Ui.Pump();
+				frmAuthorizeMachines f = Ui.Show<frmAuthorizeMachines>();
 				Authorize(f);
 				f.Close();
 				DataRow machine = WebServicesLayer.GetAuthorizedMachineByCondition("WHERE CPUProcessorId=@p0", Helper.GetMachineID()).Tables[0].Rows[0];
@@ -75,9 +71,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmAuthorizeMachines f = new frmAuthorizeMachines();
-				f.Show();
-				Ui.Pump();
+				frmAuthorizeMachines f = Ui.Show<frmAuthorizeMachines>();
 				using (Dialogs d = new Dialogs())
 				{
 					Ui.Field<UltraCheckEditor>(f, "UCEIsAuthorizeSwitchOn").Checked = true;

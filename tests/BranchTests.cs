@@ -13,16 +13,6 @@ namespace DormeVan.Tests
 {
 	public class BranchTests
 	{
-		static frmBranchMng Open(string mode, string id)
-		{
-			frmBranchMng f = new frmBranchMng();
-			f.mode = mode;
-			f.id = id;
-			f.Show();
-			Ui.Pump();
-			return f;
-		}
-
 		static void FillRequired(frmBranchMng f, string code)
 		{
 			Ui.Type(f, "UTEBranchID", code);
@@ -38,7 +28,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmBranchMng f = Open("N", "");
+				frmBranchMng f = Ui.Open<frmBranchMng>("N", "");
 				using (Dialogs d = new Dialogs())
 				{
 					Ui.Type(f, "UTEBranchID", "GZH");
@@ -56,7 +46,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmBranchMng f = Open("N", "");
+				frmBranchMng f = Ui.Open<frmBranchMng>("N", "");
 				UltraTabControl tabs = Ui.Field<UltraTabControl>(f, "UTCInfo");
 				Assert.True(tabs.TabPages.Contains(tabs.Tabs["Voucher"].TabPage));
 				using (Dialogs d = new Dialogs().Reply(DialogResult.OK).Reply(DialogResult.Yes))
@@ -96,7 +86,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmBranchMng f = Open("M", "SZ");
+				frmBranchMng f = Ui.Open<frmBranchMng>("M", "SZ");
 				UltraTabControl tabs = Ui.Field<UltraTabControl>(f, "UTCInfo");
 				Ui.Field<UltraOptionSet>(f, "UOSSettlementManner").Value = "SettlementTogether";
 				Assert.False(tabs.TabPages.Contains(tabs.Tabs["Voucher"].TabPage));
@@ -111,9 +101,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmBranchBankMng f = new frmBranchBankMng();
-				f.Show();
-				Ui.Pump();
+				frmBranchBankMng f = Ui.Open<frmBranchBankMng>("N", "");
 				Ui.Type(f, "UCBranch", "SZ");
 				Ui.Type(f, "UCBankMoneyType", "USD");
 				Ui.Type(f, "UTEBankName", "招商银行深圳分行");
@@ -128,11 +116,7 @@ namespace DormeVan.Tests
 				DataRow bank = WebServicesLayer.GetBranchBankByCondition("WHERE BankAccount='755000000002'").Tables[0].Rows[0];
 				Assert.Equal("USD", bank["BankMoneyType"]);
 
-				frmBranchBankMng edit = new frmBranchBankMng();
-				edit.mode = "M";
-				edit.id = (string)bank["BranchBankID"];
-				edit.Show();
-				Ui.Pump();
+				frmBranchBankMng edit = Ui.Open<frmBranchBankMng>("M", (string)bank["BranchBankID"]);
 				Assert.Equal("USD", Ui.Field<ComboBoxHz2Py>(edit, "UCBankMoneyType").Value);
 				Ui.Type(edit, "UTEAccountName", "示范物流美元户");
 				using (Dialogs d = new Dialogs())

@@ -54,7 +54,7 @@ namespace DormeVan.Tests
 				Ui.Type(f, "UTECoagentShort", "华美");
 				using (Dialogs d = new Dialogs().On<frmCoagentCheck>(delegate (frmCoagentCheck check)
 				{
-					UltraGrid grid = Ui.Field<UltraGrid>(check, "UGCoagent");
+					UltraGrid grid = Ui.Field<UltraGrid>(check, "UGList");
 					Assert.Equal(1, grid.Rows.Count);
 					grid.ActiveRow = grid.Rows[0];
 					Ui.Click(check, "UBOK");
@@ -152,7 +152,7 @@ namespace DormeVan.Tests
 				frmCoagentMng branch = Open<frmCoagentMng>("M", "1");
 				using (Dialogs d = new Dialogs().On<frmAllotCustomer>(delegate (frmAllotCustomer allot)
 				{
-					UltraGrid grid = Ui.Field<UltraGrid>(allot, "UGCustomer");
+					UltraGrid grid = Ui.Field<UltraGrid>(allot, "UGList");
 					grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["SCustomerID"].Value == "1");
 					Ui.Click(allot, "UBOK");
 				}))

@@ -11,14 +11,6 @@ namespace DormeVan.Tests
 {
 	public class CodeTableTests
 	{
-		static T Open<T>() where T : Form, new()
-		{
-			T f = new T();
-			f.Show();
-			Ui.Pump();
-			return f;
-		}
-
 		static DataGridViewRow Row(UltraGrid grid, string column, string value)
 		{
 			return ((DataGridView)grid).Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && (string)r.Cells[column].FormattedValue == value);
@@ -29,7 +21,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmCodeTableMng f = Open<frmCodeTableMng>();
+				frmCodeTableMng f = Ui.Show<frmCodeTableMng>();
 				UltraGrid grid = Ui.Field<UltraGrid>(f, "UGCodeTable");
 				Ui.SelectItem(Ui.Field<UltraListBar>(f, "ULBNavigator"), "Country");
 				Assert.Equal(3, grid.Rows.Count);
@@ -52,7 +44,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmCodeTableMng f = Open<frmCodeTableMng>();
+				frmCodeTableMng f = Ui.Show<frmCodeTableMng>();
 				UltraGrid grid = Ui.Field<UltraGrid>(f, "UGCodeTable");
 				UltraListBar bar = Ui.Field<UltraListBar>(f, "ULBNavigator");
 				Ui.SelectItem(bar, "PackType");
@@ -73,7 +65,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmCodeTableMng2 f = Open<frmCodeTableMng2>();
+				frmCodeTableMng2 f = Ui.Show<frmCodeTableMng2>();
 				UltraGrid grid = Ui.Field<UltraGrid>(f, "UGCodeTable");
 				Ui.SelectItem(Ui.Field<UltraListBar>(f, "ULBNavigator"), "28");
 				Assert.Equal("港口名称", grid.Columns["PortName"].HeaderText);

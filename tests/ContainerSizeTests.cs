@@ -14,20 +14,12 @@ namespace DormeVan.Tests
 {
 	public class ContainerSizeTests
 	{
-		static frmContainerSizeList OpenList()
-		{
-			frmContainerSizeList f = new frmContainerSizeList();
-			f.Show();
-			Ui.Pump();
-			return f;
-		}
-
 		[Fact]
 		public void SearchesAllSizesOrTheChosenOne()
 		{
 			Ui.Run(delegate
 			{
-				frmContainerSizeList f = OpenList();
+				frmContainerSizeList f = Ui.Show<frmContainerSizeList>();
 				UltraGrid grid = Ui.Field<UltraGrid>(f, "UGContainerSize");
 				Ui.Click(f, "UBSearch");
 				Assert.Equal(2, grid.Rows.Count);
@@ -44,7 +36,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmContainerSizeList list = OpenList();
+				frmContainerSizeList list = Ui.Show<frmContainerSizeList>();
 				Ui.Click(list, "UBAdd");
 				frmContainerSizeMng f = Ui.OpenForms().OfType<frmContainerSizeMng>().Single();
 				Ui.Pump();
@@ -69,7 +61,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmContainerSizeList list = OpenList();
+				frmContainerSizeList list = Ui.Show<frmContainerSizeList>();
 				using (Dialogs d = new Dialogs())
 				{
 					Ui.Click(list, "UBModify");
@@ -98,7 +90,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmContainerSizeList list = OpenList();
+				frmContainerSizeList list = Ui.Show<frmContainerSizeList>();
 				Ui.Click(list, "UBSearch");
 				UltraGrid grid = Ui.Field<UltraGrid>(list, "UGContainerSize");
 				using (Dialogs d = new Dialogs().On<Form>(delegate (Form set)
@@ -119,7 +111,7 @@ namespace DormeVan.Tests
 			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
 			Ui.Run(delegate
 			{
-				frmContainerSizeList list = OpenList();
+				frmContainerSizeList list = Ui.Show<frmContainerSizeList>();
 				Ui.Click(list, "UBSearch");
 				using (Dialogs d = new Dialogs().On<Form>(delegate (Form dialog) { Ui.AnswerFileDialog(dialog, file); }))
 					Ui.Click(list, "UBExport");

@@ -18,21 +18,13 @@ namespace DormeVan.Tests
 
 		static string TempFile(string extension) { return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension); }
 
-		static frmDBSync OpenSync()
-		{
-			frmDBSync f = new frmDBSync();
-			f.Show();
-			Ui.Pump();
-			return f;
-		}
-
 		[Fact]
 		public void ListsTheTablesAndExportsATableToXml()
 		{
 			string xml = TempFile(".xml");
 			Ui.Run(delegate
 			{
-				frmDBSync f = OpenSync();
+				frmDBSync f = Ui.Show<frmDBSync>();
 				ComboBox tables = Ui.Field<ComboBox>(f, "CBTable");
 				Assert.Contains("Port", tables.Items.Cast<string>());
 				Assert.Contains("Coagent", tables.Items.Cast<string>());
@@ -58,7 +50,7 @@ namespace DormeVan.Tests
 				ds.Tables[0].Rows.Add("9", "釜山", "KR", null, false, null);
 				ds.AcceptChanges();
 				ds.WriteXml(xml, XmlWriteMode.WriteSchema);
-				frmDBSync f = OpenSync();
+				frmDBSync f = Ui.Show<frmDBSync>();
 				using (Dialogs d = new Dialogs().On<Form>(delegate (Form open) { Ui.AnswerFileDialog(open, xml); })
 					.Reply(DialogResult.Yes).On<Form>(delegate (Form save) { Ui.AnswerFileDialog(save, script); }))
 					Ui.Click(f, "UBImport");
@@ -74,7 +66,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmDBSync f = OpenSync();
+				frmDBSync f = Ui.Show<frmDBSync>();
 				Exception e = Assert.ThrowsAny<Exception>(delegate { Ui.Click(f, "UBExportScheme"); });
 				Assert.Contains("syntax error", e.ToString());
 			});
@@ -86,7 +78,7 @@ namespace DormeVan.Tests
 			string script = TempFile(".sql");
 			Ui.Run(delegate
 			{
-				frmDBSync f = OpenSync();
+				frmDBSync f = Ui.Show<frmDBSync>();
 				using (Dialogs d = new Dialogs().On<Form>(delegate (Form save) { Ui.AnswerFileDialog(save, script); }))
 					Ui.Click(f, "UBExportRptSP");
 			});
@@ -101,7 +93,7 @@ namespace DormeVan.Tests
 			if (!Directory.Exists("c:\\RPT3")) symlink("c:/RPT3", "c:\\RPT3");
 			Ui.Run(delegate
 			{
-				frmDBSync f = OpenSync();
+				frmDBSync f = Ui.Show<frmDBSync>();
 				using (Dialogs d = new Dialogs())
 				{
 					Ui.Click(f, "UBExportTemplate");
@@ -129,7 +121,7 @@ namespace DormeVan.Tests
 			Directory.CreateDirectory(folder);
 			Ui.Run(delegate
 			{
-				Ui.Click(OpenSync(), "UBImportRptSP");
+				Ui.Click(Ui.Show<frmDBSync>(), "UBImportRptSP");
 				frmReportMng f = Ui.OpenForms().OfType<frmReportMng>().Single();
 				Ui.Pump();
 				UltraGrid grid = Ui.Field<UltraGrid>(f, "UGModel");

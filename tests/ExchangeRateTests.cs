@@ -13,9 +13,7 @@ namespace DormeVan.Tests
 	{
 		static frmExchangeRateMng OpenUsd()
 		{
-			frmExchangeRateMng f = new frmExchangeRateMng();
-			f.Show();
-			Ui.Pump();
+			frmExchangeRateMng f = Ui.Show<frmExchangeRateMng>();
 			Ui.Type(f, "UCMoneyType", "USD");
 			return f;
 		}

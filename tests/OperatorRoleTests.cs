@@ -13,16 +13,6 @@ namespace DormeVan.Tests
 {
 	public class OperatorRoleTests
 	{
-		static T Open<T>(string mode, string id) where T : frmBaseMng, new()
-		{
-			T f = new T();
-			f.mode = mode;
-			f.id = id;
-			f.Show();
-			Ui.Pump();
-			return f;
-		}
-
 		static UltraTreeNode Node(UltraTree tree, string key)
 		{
 			return Find(tree.Nodes, key);
@@ -44,7 +34,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmOperatorMng f = Open<frmOperatorMng>("N", "");
+				frmOperatorMng f = Ui.Open<frmOperatorMng>("N", "");
 				using (Dialogs d = new Dialogs().On<frmSetPasswd>(delegate (frmSetPasswd p)
 				{
 					Ui.Type(p, "UTEPasswd", "abc");
@@ -80,7 +70,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmOperatorMng f = Open<frmOperatorMng>("N", "");
+				frmOperatorMng f = Ui.Open<frmOperatorMng>("N", "");
 				Ui.Type(f, "UTEOperatorID", "li");
 				Ui.Type(f, "UTEOperatorName", "李四");
 				Ui.Type(f, "UTEPhone", "1");
@@ -88,7 +78,7 @@ namespace DormeVan.Tests
 				Ui.AddGridRow(Ui.Field<UltraGrid>(f, "UGRole"), "RoleID", "CLERK");
 				using (Dialogs d = new Dialogs().Reply(DialogResult.No)) Ui.Click(f, "UBSave");
 
-				frmOperatorMng edit = Open<frmOperatorMng>("M", "li");
+				frmOperatorMng edit = Ui.Open<frmOperatorMng>("M", "li");
 				Assert.Equal("修改用户", edit.Text);
 				Ui.Type(edit, "UTEPhone", "0755-2222222");
 				using (Dialogs d = new Dialogs())
@@ -106,7 +96,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmRoleMng2 f = Open<frmRoleMng2>("N", "");
+				frmRoleMng2 f = Ui.Open<frmRoleMng2>("N", "");
 				UltraTree tree = Ui.Field<UltraTree>(f, "UTMenu");
 				Ui.Type(f, "UTERoleNameCN", "港口管理员");
 				tree.ActiveNode = Node(tree, "MH41");
@@ -124,7 +114,7 @@ namespace DormeVan.Tests
 				string[] rights = WebServicesLayer.GetRoleDefByRoleID(f.id).Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["SecuObjID"]).ToArray();
 				Assert.Equal(new[] { "MH05" }, rights);
 
-				frmRoleMng2 reopened = Open<frmRoleMng2>("M", f.id);
+				frmRoleMng2 reopened = Ui.Open<frmRoleMng2>("M", f.id);
 				Assert.Equal("港口管理员", Ui.Field<Control>(reopened, "UTERoleNameCN").Text);
 				UltraTree tree2 = Ui.Field<UltraTree>(reopened, "UTMenu");
 				Assert.Equal(CheckState.Checked, Node(tree2, "MH05").CheckedState);
@@ -137,10 +127,10 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmRoleMng2 f = Open<frmRoleMng2>("M", "CLERK");
+				frmRoleMng2 f = Ui.Open<frmRoleMng2>("M", "CLERK");
 				using (Dialogs d = new Dialogs().On<frmRoleMngCopyFrom>(delegate (frmRoleMngCopyFrom c)
 				{
-					UltraGrid roles = Ui.Field<UltraGrid>(c, "UGRole");
+					UltraGrid roles = Ui.Field<UltraGrid>(c, "UGList");
 					roles.ActiveRow = roles.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["RoleID"].Value == "ADMIN");
 					Ui.Click(c, "UBOK");
 				}))

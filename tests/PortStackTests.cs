@@ -10,22 +10,12 @@ namespace DormeVan.Tests
 {
 	public class PortStackTests
 	{
-		static T Open<T>(string mode, string id) where T : frmBaseMng, new()
-		{
-			T f = new T();
-			f.mode = mode;
-			f.id = id;
-			f.Show();
-			Ui.Pump();
-			return f;
-		}
-
 		[Fact]
 		public void AddsAPortAfterTheRequiredFieldMessagesAndKeepsTheDialogToContinue()
 		{
 			Ui.Run(delegate
 			{
-				frmPortMng f = Open<frmPortMng>("N", "");
+				frmPortMng f = Ui.Open<frmPortMng>("N", "");
 				using (Dialogs d = new Dialogs())
 				{
 					Ui.Click(f, "UBSave");
@@ -50,7 +40,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmPortMng f = Open<frmPortMng>("M", "2");
+				frmPortMng f = Ui.Open<frmPortMng>("M", "2");
 				Assert.Equal("洛杉矶", Ui.Field<UltraTextEditor>(f, "UTEPortName").Text);
 				Assert.Equal("US", Ui.Field<ComboBoxHz2Py>(f, "UCCountry").Value);
 				Ui.Type(f, "UTEPortName", "长滩");
@@ -65,7 +55,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmStackMng f = Open<frmStackMng>("N", "");
+				frmStackMng f = Ui.Open<frmStackMng>("N", "");
 				using (Dialogs d = new Dialogs())
 				{
 					Ui.Type(f, "UTEStackName", "蛇口堆场");
@@ -84,7 +74,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmStackMng f = Open<frmStackMng>("M", "1");
+				frmStackMng f = Ui.Open<frmStackMng>("M", "1");
 				Assert.Equal("SZ", Ui.Field<ComboBoxHz2Py>(f, "UCBranch").Value);
 				Ui.Type(f, "UTEPIC", "赵六");
 				using (Dialogs d = new Dialogs())

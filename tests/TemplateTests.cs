@@ -11,22 +11,12 @@ namespace DormeVan.Tests
 {
 	public class TemplateTests
 	{
-		static T Open<T>(string mode, string id) where T : frmBaseMng, new()
-		{
-			T f = new T();
-			f.mode = mode;
-			f.id = id;
-			f.Show();
-			Ui.Pump();
-			return f;
-		}
-
 		[Fact]
 		public void AddsABillTemplateFromTheStockLayoutThenEditsIt()
 		{
 			Ui.Run(delegate
 			{
-				frmTemplateMng f = Open<frmTemplateMng>("N", "");
+				frmTemplateMng f = Ui.Open<frmTemplateMng>("N", "");
 				Designer designer = Ui.Field<Designer>(f, "DTemplate");
 				using (Dialogs d = new Dialogs().Reply(DialogResult.No))
 				{
@@ -42,7 +32,7 @@ namespace DormeVan.Tests
 				string id = (string)template["TemplateID"];
 				Assert.Contains("Height=\"2880\"", File.ReadAllText(Path.Combine(frmMain.startupPath, "Templates", id + ".rpx")));
 
-				frmTemplateMng edit = Open<frmTemplateMng>("M", id);
+				frmTemplateMng edit = Ui.Open<frmTemplateMng>("M", id);
 				Designer designer2 = Ui.Field<Designer>(edit, "DTemplate");
 				Assert.Contains("Height=\"2880\"", designer2.Text);
 				designer2.Text = designer2.Text.Replace("Height=\"2880\"", "Height=\"720\"");
@@ -58,7 +48,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmTextTemplateMng f = Open<frmTextTemplateMng>("N", "");
+				frmTextTemplateMng f = Ui.Open<frmTextTemplateMng>("N", "");
 				using (Dialogs d = new Dialogs())
 				{
 					Ui.Type(f, "UTEKeywordDesc", "[客户]");

@@ -46,6 +46,25 @@ namespace DormeVan.Tests
 			return forms;
 		}
 
+		/// <summary>Opens a maintenance form in the mode and for the record its callers give.</summary>
+		public static T Open<T>(string mode, string id) where T : frmBaseMng, new()
+		{
+			T f = new T();
+			f.mode = mode;
+			f.id = id;
+			f.Show();
+			Pump();
+			return f;
+		}
+
+		public static T Show<T>() where T : Form, new()
+		{
+			T f = new T();
+			f.Show();
+			Pump();
+			return f;
+		}
+
 		/// <summary>Lets the form's queued events run.</summary>
 		public static void Pump() { for (int i = 0; i < 5; i++) Application.DoEvents(); }
 
