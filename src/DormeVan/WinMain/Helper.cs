@@ -73,9 +73,13 @@ namespace DormeVan.WinMain
 			return Convert.ToBase64String(SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(text)));
 		}
 
-		/// <summary>This machine's id: the machine id the system keeps, else the host name.</summary>
+		/// <summary>This machine's id: the processor id where Windows gives it, else the machine id the system keeps, else the host name.</summary>
 		public static string GetMachineID()
 		{
+			if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+				using (System.Management.ManagementObjectSearcher searcher = new System.Management.ManagementObjectSearcher("SELECT ProcessorId FROM Win32_Processor"))
+					foreach (System.Management.ManagementObject cpu in searcher.Get())
+						if (cpu["ProcessorId"] != null) return cpu["ProcessorId"].ToString();
 			foreach (string file in new string[] { "/etc/machine-id", "/var/lib/dbus/machine-id" })
 				if (File.Exists(file)) return File.ReadAllText(file).Trim().ToUpper();
 			return Environment.MachineName;
