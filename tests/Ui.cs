@@ -132,7 +132,7 @@ namespace DormeVan.Tests
 				if (c is Button && (c.Text == "Save" || c.Text == "Open")) ((Button)c).PerformClick();
 		}
 
-		/// <summary>Enters a value into the form's control as the user does: set, then leave it (its bindings take the value).</summary>
+		/// <summary>Enters a value into the form's control as the user does.</summary>
 		public static void Type(object form, string control, object value)
 		{
 			Control c = Field<Control>(form, control);
@@ -140,7 +140,6 @@ namespace DormeVan.Tests
 			if (c is CheckBox) ((CheckBox)c).Checked = (bool)value;
 			else if (valueProperty != null && !(c is TextBox && value is string)) valueProperty.SetValue(c, value, null);
 			else c.Text = (string)value;
-			foreach (Binding b in c.DataBindings) b.WriteValue();
 		}
 	}
 

@@ -52,6 +52,12 @@ namespace Infragistics.Win.UltraWinEditors
 			Bindings.Write(this, CheckedValue, "CheckedValue", "Checked");
 			if (CheckedValueChanged != null) CheckedValueChanged(this, e);
 		}
+		// Mono's Checked setter raises CheckedChanged alone.
+		protected override void OnCheckedChanged(EventArgs e)
+		{
+			base.OnCheckedChanged(e);
+			Bindings.Write(this, CheckedValue, "CheckedValue", "Checked");
+		}
 		public void BeginInit() { }
 		public void EndInit() { }
 	}
