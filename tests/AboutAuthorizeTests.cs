@@ -18,8 +18,7 @@ namespace DormeVan.Tests
 		{
 			UltraGrid grid = Ui.Field<UltraGrid>(f, "UGList");
 			DataGridViewRow row = ((DataGridView)grid).Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && (string)r.Cells["CPUProcessorId"].Value == Helper.GetMachineID());
-			grid.CurrentCell = row.Cells["IsAuthorized"];
-			row.Cells["IsAuthorized"].Value = true;
+			Ui.EditCell(grid, row.Index, "IsAuthorized", true);
 			using (Dialogs d = new Dialogs())
 			{
 				Ui.Click(f, "UBSave");

@@ -53,8 +53,8 @@ namespace DormeVan.Tests
 				{
 					Ui.Click(f, "UBSave");
 					FillRequired(f, "GZ");
-					Ui.AddGridRow(Ui.Field<UltraGrid>(f, "UGBank"), "BankName", "工商银行", "BankMoneyType", "RMB", "BankAccount", "6222000011112222");
-					Ui.AddGridRow(Ui.Field<UltraGrid>(f, "UGProperty"), "PropertyTypeID", "TaxNo", "PropertyValue", "440100000000009");
+					Ui.AddGridRow(Ui.Field<UltraGrid>(f, "UGBank"), "BankName", "工商银行", "BankMoneyType", "人民币", "BankAccount", "6222000011112222");
+					Ui.AddGridRow(Ui.Field<UltraGrid>(f, "UGProperty"), "PropertyTypeID", "税号", "PropertyValue", "440100000000009");
 					Ui.Type(f, "UTEIncomeDebitSubjectNo", "1122");
 					Ui.Click(f, "UBSave");
 					Assert.Equal(new[] { "请输入分公司代码，如用SZ代表深圳分公司！", "保存成功,是否继续添加?" }, d.Messages.ToArray());

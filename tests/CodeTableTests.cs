@@ -25,7 +25,7 @@ namespace DormeVan.Tests
 				UltraGrid grid = Ui.Field<UltraGrid>(f, "UGCodeTable");
 				Ui.SelectItem(Ui.Field<UltraListBar>(f, "ULBNavigator"), "Country");
 				Assert.Equal(3, grid.Rows.Count);
-				Row(grid, "DefCN", "日本").Cells["DefEN"].Value = "Nippon";
+				Ui.EditCell(grid, Row(grid, "DefCN", "日本").Index, "DefEN", "Nippon");
 				Ui.AddGridRow(grid, "DefCN", "德国", "DefEN", "Germany");
 				using (Dialogs d = new Dialogs())
 				{
@@ -52,7 +52,7 @@ namespace DormeVan.Tests
 				{
 					Ui.DeleteGridRow(grid, 0);
 					Assert.Equal(2, grid.Rows.Count);
-					Row(grid, "DefCN", "托盘").Cells["DefBIG"].Value = "棧板";
+					Ui.EditCell(grid, Row(grid, "DefCN", "托盘").Index, "DefBIG", "棧板");
 					Ui.SelectItem(bar, "Region");
 					Assert.Equal(new[] { "代码表不能删除！", "数据已经修改！是否保存？", "保存成功!" }, d.Messages.ToArray());
 				}
@@ -71,8 +71,9 @@ namespace DormeVan.Tests
 				Assert.Equal("港口名称", grid.Columns["PortName"].HeaderText);
 				Assert.False(grid.Columns["PortID"].Visible);
 				Assert.Equal("中国", Row(grid, "PortName", "盐田").Cells["CountryID"].FormattedValue);
-				Ui.AddGridRow(grid, "PortName", "横滨", "RegionID", "EC");
-				Row(grid, "PortName", "盐田").Cells["Memo"].Value = "深圳东";
+				Assert.IsType<DataGridViewComboBoxColumn>(grid.Columns["CountryID"]);
+				Ui.AddGridRow(grid, "PortName", "横滨", "CountryID", "日本", "RegionID", "华东");
+				Ui.EditCell(grid, Row(grid, "PortName", "盐田").Index, "Memo", "深圳东");
 				using (Dialogs d = new Dialogs().Reply(DialogResult.Yes))
 				{
 					Ui.DeleteGridRow(grid, Row(grid, "PortName", "洛杉矶").Index);
@@ -83,7 +84,8 @@ namespace DormeVan.Tests
 				Assert.Equal(new[] { "横滨", "盐田" }, ports.Rows.Cast<DataRow>().Select(r => (string)r["PortName"]).OrderBy(n => n).ToArray());
 				DataRow yokohama = ports.Select("PortName='横滨'")[0];
 				Assert.StartsWith("CT", (string)yokohama["PortID"]);
-				Assert.Equal("CN", yokohama["CountryID"]);
+				Assert.Equal("JP", yokohama["CountryID"]);
+				Assert.Equal("EC", yokohama["RegionID"]);
 				Assert.Equal("深圳东", ports.Select("PortName='盐田'")[0]["Memo"]);
 				Assert.Equal(2, frmMain.memoryDB.Tables["Port"].Rows.Count);
 			});

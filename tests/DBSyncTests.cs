@@ -130,7 +130,7 @@ namespace DormeVan.Tests
 				Ui.Type(f, "UTETemplateDesc", "应收");
 				Ui.Click(f, "UBPICSave");
 				Assert.Equal(1, grid.Rows.Count);
-				grid.Rows[0].Cells["IsChecked"].Value = true;
+				Ui.EditCell(grid, 0, "IsChecked", true);
 				using (Dialogs d = new Dialogs().On<Form>(delegate (Form dialog)
 				{
 					FolderBrowserDialog browser = (FolderBrowserDialog)dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);

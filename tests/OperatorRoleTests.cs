@@ -48,11 +48,11 @@ namespace DormeVan.Tests
 					Ui.Type(f, "UTEOperatorName", "张三");
 					Ui.Type(f, "UTEPhone", "0755-1111111");
 					Ui.Type(f, "UTEFax", "0755-1111112");
-					Ui.AddGridRow(Ui.Field<UltraGrid>(f, "UGRole"), "RoleID", "ADMIN");
+					Ui.AddGridRow(Ui.Field<UltraGrid>(f, "UGRole"), "RoleID", "系统管理员");
 					UltraTabControl tabs = Ui.Field<UltraTabControl>(f, "UTCInfo");
 					tabs.SelectedTab = tabs.Tabs["DefaultWindow"];
 					UltraGrid windows = Ui.Field<UltraGrid>(f, "UGDefaultWindow");
-					windows.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["SecuObjID"].Value == "MH07").Cells["Checked"].Value = true;
+					Ui.EditCell(windows, windows.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["SecuObjID"].Value == "MH07").Index, "Checked", true);
 					Ui.Click(f, "UBSetPasswd");
 					Ui.Click(f, "UBSave");
 					Assert.Equal(new[] { "用户名：admin 已经被使用，请选择其他编号", "保存成功,是否继续添加?" }, d.Messages.ToArray());
@@ -75,7 +75,7 @@ namespace DormeVan.Tests
 				Ui.Type(f, "UTEOperatorName", "李四");
 				Ui.Type(f, "UTEPhone", "1");
 				Ui.Type(f, "UTEFax", "2");
-				Ui.AddGridRow(Ui.Field<UltraGrid>(f, "UGRole"), "RoleID", "CLERK");
+				Ui.AddGridRow(Ui.Field<UltraGrid>(f, "UGRole"), "RoleID", "文员");
 				using (Dialogs d = new Dialogs().Reply(DialogResult.No)) Ui.Click(f, "UBSave");
 
 				frmOperatorMng edit = Ui.Open<frmOperatorMng>("M", "li");

@@ -91,16 +91,22 @@ namespace DormeVan.Tests
 		public static void AddGridRow(DataGridView grid, params object[] keysAndValues)
 		{
 			Key(grid, Keys.Insert);
+			Assert(grid.Rows.Count == ((System.Data.DataView)grid.DataSource).Count, "the grid shows the rows of its data");
 			int row = grid.CurrentCell.RowIndex;
-			for (int i = 0; i < keysAndValues.Length; i += 2)
-			{
-				grid.CurrentCell = grid.Rows[row].Cells[(string)keysAndValues[i]];
-				grid.BeginEdit(false);
-				if (grid.EditingControl is ComboBox) ((ComboBox)grid.EditingControl).SelectedValue = keysAndValues[i + 1];
-				else grid.EditingControl.Text = Convert.ToString(keysAndValues[i + 1]);
-				grid.NotifyCurrentCellDirty(true);
-				grid.EndEdit();
-			}
+			for (int i = 0; i < keysAndValues.Length; i += 2) EditCell(grid, row, (string)keysAndValues[i], keysAndValues[i + 1]);
+		}
+
+		/// <summary>Edits the cell as the user does: moves to it, types, picks the shown text or ticks, and moves on.</summary>
+		public static void EditCell(DataGridView grid, int row, string key, object value)
+		{
+			grid.CurrentCell = grid.Rows[row].Cells[key];
+			grid.BeginEdit(false);
+			ComboBox combo = grid.EditingControl as ComboBox;
+			if (combo != null) combo.SelectedIndex = combo.FindStringExact((string)value);
+			else if (grid.EditingControl != null) grid.EditingControl.Text = Convert.ToString(value);
+			else ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = value;
+			grid.NotifyCurrentCellDirty(true);
+			grid.EndEdit();
 		}
 
 		static void Key(DataGridView grid, Keys key)

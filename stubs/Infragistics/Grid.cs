@@ -80,7 +80,13 @@ namespace Infragistics.Win.UltraWinGrid
 		public object DefaultCellValue { get; set; }
 		public ButtonDisplayStyle ButtonDisplayStyle { get; set; }
 		public RowLayoutColumnInfo RowLayoutColumnInfo { get; } = new RowLayoutColumnInfo();
-		public IValueList ValueList { get; set; }
+		IValueList valueList;
+		/// <summary>Set on a bound grid, the column's cells become a drop-down of the list (or text again).</summary>
+		public IValueList ValueList
+		{
+			get { return valueList; }
+			set { valueList = value; if (view != null && view.DataGridView is UltraGrid) ((UltraGrid)view.DataGridView).ReplaceViewColumn(this); }
+		}
 		internal void CopyDesign(UltraGridColumn design)
 		{
 			Header.Caption = design.Header.Caption; Header.VisiblePosition = design.Header.VisiblePosition;
@@ -260,15 +266,7 @@ namespace Infragistics.Win.UltraWinGrid
 				ArrayList ordered = new ArrayList();
 				foreach (UltraGridColumn col in band.Columns)
 				{
-					DataGridViewColumn view = NewViewColumn(col);
-					view.Name = col.Key;
-					view.DataPropertyName = col.Key;
-					view.HeaderText = col.Header.Caption;
-					view.Visible = !col.Hidden;
-					if (col.Width > 0) view.Width = col.Width;
-					view.ReadOnly = readOnlyGrid || col.CellActivation != Activation.AllowEdit;
-					col.view = view;
-					Columns.Add(view);
+					Columns.Add(NewViewColumn(col, readOnlyGrid));
 					ordered.Add(col);
 				}
 				ordered.Sort(new PositionComparer());
@@ -288,6 +286,29 @@ namespace Infragistics.Win.UltraWinGrid
 		class PositionComparer : IComparer
 		{
 			public int Compare(object x, object y) { return ((UltraGridColumn)x).Header.VisiblePosition.CompareTo(((UltraGridColumn)y).Header.VisiblePosition); }
+		}
+
+		static DataGridViewColumn NewViewColumn(UltraGridColumn col, bool readOnlyGrid)
+		{
+			DataGridViewColumn view = NewViewColumn(col);
+			view.Name = col.Key;
+			view.DataPropertyName = col.Key;
+			view.HeaderText = col.Header.Caption;
+			view.Visible = !col.Hidden;
+			if (col.Width > 0) view.Width = col.Width;
+			view.ReadOnly = readOnlyGrid || col.CellActivation != Activation.AllowEdit;
+			col.view = view;
+			return view;
+		}
+
+		internal void ReplaceViewColumn(UltraGridColumn col)
+		{
+			DataGridViewColumn old = col.view;
+			int displayIndex = old.DisplayIndex;
+			DataGridViewColumn view = NewViewColumn(col, old.ReadOnly);
+			Columns.Insert(old.Index, view);
+			Columns.Remove(old);
+			view.DisplayIndex = displayIndex;
 		}
 
 		static DataGridViewColumn NewViewColumn(UltraGridColumn col)
@@ -319,7 +340,8 @@ namespace Infragistics.Win.UltraWinGrid
 		/// <summary>Commits the pending edit to the bound rows.</summary>
 		public void UpdateData()
 		{
-			if (IsCurrentCellInEditMode) EndEdit();
+			// From AfterCellUpdate the edit is being committed already: Mono's EndEdit would commit it again, and round.
+			if (IsCurrentCellInEditMode && !updatingCell) EndEdit();
 			if (base.DataSource != null && BindingContext != null) BindingContext[base.DataSource].EndCurrentEdit();
 			DataView dataView = base.DataSource as DataView;
 			if (dataView == null) return;
@@ -368,25 +390,30 @@ namespace Infragistics.Win.UltraWinGrid
 				foreach (ValueListItem item in list.ValueListItems)
 					if (item.DisplayText == value.ToString()) { value = item.DataValue; break; }
 			((DataRowView)row.DataBoundItem)[key] = value;
-			if (AfterCellUpdate != null) AfterCellUpdate(this, new CellEventArgs(new UltraGridRow(row).Cells[key]));
+			if (AfterCellUpdate == null || updatingCell) return;
+			updatingCell = true;
+			try { AfterCellUpdate(this, new CellEventArgs(new UltraGridRow(row).Cells[key])); }
+			finally { updatingCell = false; }
 		}
+		bool updatingCell;
 
 		/// <summary>
 		/// The add-row: with AllowAddNew, Insert (or the grid menu's 新增行) adds a row to the bound rows, gives it
 		/// the columns' DefaultCellValue, raises AfterRowInsert and moves to it. The grid's own add-row is not
-		/// used: Mono's adds rows twice and loses its place.
+		/// used: Mono's adds rows twice and loses its place. The row goes to the table, not through
+		/// DataView.AddNew, whose EndEdit Mono's grid takes for a second row.
 		/// </summary>
 		void AddRow()
 		{
 			DataView dataView = base.DataSource as DataView;
 			if (dataView == null || !CanAddRows) return;
 			if (IsCurrentCellInEditMode) EndEdit();
-			DataRowView drv = dataView.AddNew();
+			DataRow row = dataView.Table.NewRow();
 			foreach (UltraGridColumn col in DisplayLayout.Bands[0].Columns)
-				if (col.DefaultCellValue != null) drv[col.Key] = col.DefaultCellValue;
-			drv.EndEdit();
+				if (col.DefaultCellValue != null) row[col.Key] = col.DefaultCellValue;
+			dataView.Table.Rows.Add(row);
 			foreach (DataGridViewRow r in base.Rows)
-				if (r.DataBoundItem == drv)
+				if (r.DataBoundItem is DataRowView && ((DataRowView)r.DataBoundItem).Row == row)
 				{
 					if (AfterRowInsert != null) AfterRowInsert(this, new RowEventArgs(new UltraGridRow(r)));
 					ActiveRow = new UltraGridRow(r);

@@ -25,6 +25,9 @@ namespace DormeVan.WinMain
 			UBSave.Text = "保存(&S)";
 			UBClose = new UltraButton();
 			UBClose.Text = "关闭(&C)";
+			// Where the designers leave them: the top right of a 794x500 form.
+			UBSave.Location = new System.Drawing.Point(637, 8);
+			UBClose.Location = new System.Drawing.Point(716, 8);
 			UBClose.Click += new EventHandler(UBClose_Click);
 			Controls.Add(UBSave);
 			Controls.Add(UBClose);
