@@ -90,7 +90,7 @@ namespace DormeVan.Tests
 				UltraTabControl tabs = Ui.Field<UltraTabControl>(f, "UTCInfo");
 				Ui.Field<UltraOptionSet>(f, "UOSSettlementManner").Value = "SettlementTogether";
 				Assert.False(tabs.TabPages.Contains(tabs.Tabs["Voucher"].TabPage));
-				Ui.Type(f, "UCAccountBranchID", "HK");
+				Ui.Type(f, "UCAccountBranchID", "香港");
 				using (Dialogs d = new Dialogs()) Ui.Click(f, "UBSave");
 				Assert.Equal("HK", WebServicesLayer.GetBranchByBranchID("SZ").Tables[0].Rows[0]["AccountBranchID"]);
 			});
@@ -102,8 +102,8 @@ namespace DormeVan.Tests
 			Ui.Run(delegate
 			{
 				frmBranchBankMng f = Ui.Open<frmBranchBankMng>("N", "");
-				Ui.Type(f, "UCBranch", "SZ");
-				Ui.Type(f, "UCBankMoneyType", "USD");
+				Ui.Type(f, "UCBranch", "深圳");
+				Ui.Type(f, "UCBankMoneyType", "美元");
 				Ui.Type(f, "UTEBankName", "招商银行深圳分行");
 				Ui.Type(f, "UTEBankAccount", "755000000001");
 				using (Dialogs d = new Dialogs().Reply(DialogResult.No))

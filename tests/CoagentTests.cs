@@ -5,6 +5,7 @@ using DormeVan.WinMain;
 using DormeVan.WinSysMng;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
 using Xunit;
 
 namespace DormeVan.Tests
@@ -84,18 +85,28 @@ namespace DormeVan.Tests
 					Ui.Type(f, "UTECoagentNameCN", "新世纪贸易有限公司");
 					Ui.Type(f, "UTECoagentNameEN", "New Century Trading");
 					Ui.AddGridRow(Ui.Field<UltraGrid>(f, "UGContact"), "ContactName", "周八", "ContactPhone", "13800000000");
+					UltraTabControl tabs = Ui.Field<UltraTabControl>(f, "UTCInfo");
+					tabs.SelectedTab = tabs.Tabs["CreditInfo"];
+					Ui.Type(f, "UCPayCondition", "月结");
+					Assert.True(Ui.Field<Control>(f, "PNLPayCondition").Visible);
 					Ui.Click(f, "UBSave");
 					Assert.Equal(new[] { "请点击'检测'按钮检查系统是否存在该合作伙伴！", "恭喜！！该简称通过检测！", "请选择合作伙伴角色！", "请输入中文名称", "保存成功,是否继续添加?" }, d.Messages.ToArray());
 				}
 				DataRow partner = Partner("新世纪");
 				Assert.Equal(f.id, partner["CoagentID"]);
 				Assert.Equal(true, partner["IsCustomer"]);
+				Assert.Equal("PC0007", partner["PayConditionID"]);
 				DataRow contact = WebServicesLayer.GetCoagentInfoByCoagentID(f.id).Tables["CoagentContact"].Rows[0];
 				Assert.Equal("周八", contact["ContactName"]);
 				Assert.NotEqual("", contact["CoagentContactID"].ToString());
 				Assert.Empty(frmMain.memoryDB.Tables["Coagent"].Select("CoagentShort='新世纪'"));
 				f.Close();
 				Assert.Single(frmMain.memoryDB.Tables["Coagent"].Select("CoagentShort='新世纪'"));
+				frmCoagentMng again = Open<frmCoagentMng>("N", "");
+				Ui.Type(again, "UTECoagentShort", "新世纪");
+				using (Dialogs d = new Dialogs().On<frmCoagentCheck>(delegate (frmCoagentCheck check) { Ui.Click(check, "UBOK"); }))
+					Ui.Click(again, "UBCheck");
+				Assert.Equal("PC0007", Ui.Field<UltraCombo>(again, "UCPayCondition").Value);
 			});
 		}
 
@@ -122,7 +133,7 @@ namespace DormeVan.Tests
 			{
 				frmCoagentMng f = Open<frmCoagentMng>("N", "");
 				Ui.Type(f, "UCEIsFromCustomer", true);
-				Ui.Type(f, "UCCustomer", "2");
+				Ui.Type(f, "UCCustomer", "新星家具厂");
 				Assert.Equal("新星家具", Ui.Field<UltraTextEditor>(f, "UTECoagentShort").Text);
 				Ui.Type(f, "UCEIsShipper", true);
 				using (Dialogs d = new Dialogs().Reply(DialogResult.OK).Reply(DialogResult.No))

@@ -24,7 +24,7 @@ namespace DormeVan.Tests
 				Ui.Click(f, "UBSearch");
 				Assert.Equal(2, grid.Rows.Count);
 				Assert.Equal("中文名称", grid.Columns["ContainerSizeDefCN"].HeaderText);
-				Ui.Type(f, "UCContainerSize", "2");
+				Ui.Type(f, "UCContainerSize", "40尺普柜");
 				Ui.Click(f, "UBSearch");
 				Assert.Equal(1, grid.Rows.Count);
 				Assert.Equal("40GP", grid.Rows[0].Cells["ContainerSizeDefEN"].Value);

@@ -14,7 +14,7 @@ namespace DormeVan.Tests
 		static frmExchangeRateMng OpenUsd()
 		{
 			frmExchangeRateMng f = Ui.Show<frmExchangeRateMng>();
-			Ui.Type(f, "UCMoneyType", "USD");
+			Ui.Type(f, "UCMoneyType", "美元");
 			return f;
 		}
 

@@ -21,8 +21,8 @@ namespace DormeVan.Tests
 					Ui.Click(f, "UBSave");
 					Ui.Type(f, "UTEPortName", "蛇口");
 					Ui.Click(f, "UBSave");
-					Ui.Type(f, "UCCountry", "CN");
-					Ui.Type(f, "UCRegion", "SC");
+					Ui.Type(f, "UCCountry", "中国");
+					Ui.Type(f, "UCRegion", "华南");
 					Ui.Type(f, "UCEIsBase", true);
 					d.Reply(DialogResult.Yes);
 					Ui.Click(f, "UBSave");
@@ -60,7 +60,7 @@ namespace DormeVan.Tests
 				{
 					Ui.Type(f, "UTEStackName", "蛇口堆场");
 					Ui.Click(f, "UBSave");
-					Ui.Type(f, "UCBranch", "HK");
+					Ui.Type(f, "UCBranch", "香港");
 					d.Reply(DialogResult.No);
 					Ui.Click(f, "UBSave");
 					Assert.Equal(new[] { "请选择所属分公司!", "保存成功,是否继续添加?" }, d.Messages.ToArray());

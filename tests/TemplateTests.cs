@@ -21,7 +21,7 @@ namespace DormeVan.Tests
 				using (Dialogs d = new Dialogs().Reply(DialogResult.No))
 				{
 					Ui.Click(f, "UBSave");
-					Ui.Type(f, "UCTemplateType", "BL");
+					Ui.Type(f, "UCTemplateType", "提单");
 					Assert.Contains("DocumentName=\"BL\"", designer.Text);
 					designer.Text = designer.Text.Replace("Height=\"1440\"", "Height=\"2880\"");
 					Ui.Type(f, "UTETemplateDesc", "标准提单");
@@ -55,7 +55,7 @@ namespace DormeVan.Tests
 					Assert.Equal("请先选择模版!", d.Messages[0]);
 				}
 				Assert.Equal("", Ui.Field<Control>(f, "UTEKeywordDesc").Text);
-				Ui.Type(f, "UCTextTemplateID", "2");
+				Ui.Type(f, "UCTextTemplateID", "放货通知");
 				Assert.Equal("[客户]", Ui.Field<Control>(f, "UTEKeywordDesc").Text);
 				Ui.Type(f, "UTEKeywordDesc", "[客户],[日期]");
 				using (Dialogs d = new Dialogs()) Ui.Click(f, "UBSave");

@@ -138,12 +138,13 @@ namespace DormeVan.Tests
 				if (c is Button && (c.Text == "Save" || c.Text == "Open")) ((Button)c).PerformClick();
 		}
 
-		/// <summary>Enters a value into the form's control as the user does.</summary>
+		/// <summary>Enters a value into the form's control as the user does (a combo's item by its shown text).</summary>
 		public static void Type(object form, string control, object value)
 		{
 			Control c = Field<Control>(form, control);
 			PropertyInfo valueProperty = c.GetType().GetProperty("Value", BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly) ?? c.GetType().GetProperty("Value");
 			if (c is CheckBox) ((CheckBox)c).Checked = (bool)value;
+			else if (c is ComboBox) ((ComboBox)c).SelectedIndex = ((ComboBox)c).FindStringExact((string)value);
 			else if (valueProperty != null && !(c is TextBox && value is string)) valueProperty.SetValue(c, value, null);
 			else c.Text = (string)value;
 		}

@@ -501,6 +501,7 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 			set
 			{
+				FillItems();
 				int index = -1;
 				if (value != null && value != DBNull.Value)
 					for (int i = 0; i < Items.Count; i++)
@@ -512,6 +513,10 @@ namespace Infragistics.Win.UltraWinGrid
 				SelectedIndex = index;
 			}
 		}
+		// Mono's ComboBox bound with no BindingContext yet (its tab page hidden) never fills its items when the page
+		// is shown: it is bound again when shown or given a value.
+		void FillItems() { if (list != null && Items.Count == 0 && list.Count > 0 && BindingContext != null) DataBind(); }
+		protected override void OnVisibleChanged(EventArgs e) { FillItems(); base.OnVisibleChanged(e); }
 		public UltraGridRow SelectedRow { get { DataRowView drv = SelectedItem as DataRowView; return drv == null ? null : new UltraGridRow(drv); } }
 		protected override void OnSelectedIndexChanged(EventArgs e)
 		{
