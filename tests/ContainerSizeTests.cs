@@ -28,6 +28,9 @@ namespace DormeVan.Tests
 				Ui.Click(f, "UBSearch");
 				Assert.Equal(1, grid.Rows.Count);
 				Assert.Equal("40GP", grid.Rows[0].Cells["ContainerSizeDefEN"].Value);
+				Ui.Press(f, "UCContainerSize", Keys.Delete);
+				Ui.Click(f, "UBSearch");
+				Assert.Equal(2, grid.Rows.Count);
 			});
 		}
 

@@ -18,7 +18,7 @@ namespace DormeVan.Tests
 			{
 				frmTemplateMng f = Ui.Open<frmTemplateMng>("N", "");
 				Designer designer = Ui.Field<Designer>(f, "DTemplate");
-				using (Dialogs d = new Dialogs().Reply(DialogResult.No))
+				using (Dialogs d = new Dialogs().Reply(DialogResult.OK).Reply(DialogResult.Yes))
 				{
 					Ui.Click(f, "UBSave");
 					Ui.Type(f, "UCTemplateType", "提单");
@@ -28,6 +28,7 @@ namespace DormeVan.Tests
 					Ui.Click(f, "UBSave");
 					Assert.Equal(new[] { "请选择模版类型！", "保存成功，是否继续添加？" }, d.Messages.ToArray());
 				}
+				Assert.Null(Ui.Field<Infragistics.Win.UltraWinGrid.UltraCombo>(f, "UCTemplateType").Value);
 				DataRow template = WebServicesLayer.GetTemplateByCondition("WHERE TemplateDesc='标准提单'").Tables[0].Rows[0];
 				string id = (string)template["TemplateID"];
 				Assert.Contains("Height=\"2880\"", File.ReadAllText(Path.Combine(frmMain.startupPath, "Templates", id + ".rpx")));

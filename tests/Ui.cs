@@ -87,6 +87,12 @@ namespace DormeVan.Tests
 			typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(form, control), new object[] { EventArgs.Empty });
 		}
 
+		/// <summary>Presses the key in the form's control.</summary>
+		public static void Press(object form, string control, Keys key)
+		{
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(form, control), new object[] { new KeyEventArgs(key) });
+		}
+
 		/// <summary>Adds a row to the grid (the Insert key) and types its cells, as the user does.</summary>
 		public static void AddGridRow(DataGridView grid, params object[] keysAndValues)
 		{

@@ -510,8 +510,21 @@ namespace Infragistics.Win.UltraWinGrid
 						object v = drv != null && ValueMember != "" ? drv[ValueMember] : Items[i];
 						if (v != null && v.ToString() == value.ToString()) { index = i; break; }
 					}
+				// Mono's ComboBox, emptied from an item other than the first, goes to the first: emptied from there, it stays.
+				if (index < 0 && SelectedIndex > 0)
+				{
+					binding = true;
+					try { SelectedIndex = -1; }
+					finally { binding = false; }
+				}
 				SelectedIndex = index;
 			}
+		}
+		/// <summary>Delete or Backspace empties the combo.</summary>
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) { Value = null; e.Handled = true; }
+			base.OnKeyDown(e);
 		}
 		// Mono's ComboBox bound with no BindingContext yet (its tab page hidden) never fills its items when the page
 		// is shown: it is bound again when shown or given a value.
