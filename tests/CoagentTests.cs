@@ -116,6 +116,7 @@ namespace DormeVan.Tests
 			Ui.Run(delegate
 			{
 				frmCoagentMng f = Open<frmCoagentMng>("M", "2");
+				Assert.Equal(((System.DateTime)Partner("华美玩具")["CreateTime"]).ToShortDateString(), Ui.Field<UltraDateTimeEditor>(f, "UDTECreateTime").Text);
 				Ui.Type(f, "UTECoagentNameEN", "Huamei Toys Co., Ltd.");
 				using (Dialogs d = new Dialogs())
 				{

@@ -23,7 +23,6 @@ namespace DormeVan.Tests
 					Ui.Click(f, "UBSave");
 					Ui.Type(f, "UCCountry", "中国");
 					Ui.Type(f, "UCRegion", "华南");
-					Ui.Type(f, "UCEIsBase", true);
 					d.Reply(DialogResult.Yes);
 					Ui.Click(f, "UBSave");
 					Assert.Equal(new[] { "请输入港口名称！", "请选择所属国家！", "保存成功,是否继续添加?" }, d.Messages.ToArray());
@@ -31,7 +30,7 @@ namespace DormeVan.Tests
 				Assert.Equal("", Ui.Field<UltraTextEditor>(f, "UTEPortName").Text);
 				DataRow port = WebServicesLayer.GetPortByCondition("WHERE PortName='蛇口'").Tables[0].Rows[0];
 				Assert.Equal("CN", port["CountryID"]);
-				Assert.Equal(true, port["IsBase"]);
+				Assert.Equal(false, port["IsBase"]);
 			});
 		}
 

@@ -44,6 +44,8 @@ namespace Infragistics.Win.UltraWinEditors
 			{
 				if (value == null || value == DBNull.Value) CheckState = ThreeState ? CheckState.Indeterminate : CheckState.Unchecked;
 				else CheckState = Convert.ToBoolean(value) ? CheckState.Checked : CheckState.Unchecked;
+				// Also when the box does not change: the bound row takes the value set.
+				Bindings.Write(this, CheckedValue, "CheckedValue", "Checked");
 			}
 		}
 		protected override void OnCheckStateChanged(EventArgs e)
@@ -69,10 +71,16 @@ namespace Infragistics.Win.UltraWinEditors
 		public Appearance Appearance { get; set; }
 		public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
 		public string MaskInput { get; set; }
-		public string FormatString { get; set; }
+		string formatString;
+		/// <summary>How the date shows; a short date when none is given.</summary>
+		public string FormatString
+		{
+			get { return formatString; }
+			set { formatString = value; CustomFormat = string.IsNullOrEmpty(value) ? CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern : value; }
+		}
 		public bool SupportThemes { get; set; }
 		public bool ReadOnly { get { return !Enabled; } set { Enabled = !value; } }
-		public UltraDateTimeEditor() { ShowCheckBox = true; }
+		public UltraDateTimeEditor() { ShowCheckBox = true; Format = DateTimePickerFormat.Custom; FormatString = null; }
 		public DateTime DateTime { get { return base.Value; } set { base.Value = value < MinDate ? MinDate : value; } }
 		/// <summary>A DateTime, or null when empty; a date string is taken as its date.</summary>
 		[Bindable(true)]
