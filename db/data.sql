@@ -160,8 +160,8 @@ INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjN
 INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH10NC12', 'NoControl', NULL, 'CoagentCreditInfo', '查看信用信息', NULL, 1, 13);
 INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH41NC01', 'NoControl', NULL, 'CanAssignAllRoles', '可分配所有角色', NULL, 1, 1);
 INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH41CI01', 'CtrlItem', NULL, 'OperatorList', '用户列表', NULL, 1, 2);
-INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH41CI01SS01', 'SecuString', NULL, 'OperatorScopeBranch', '本分公司', 'OperatorScope', 1, 1);
-INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH41CI01SS02', 'SecuString', NULL, 'OperatorScopeAll', '所有分公司', 'OperatorScope', 1, 2);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH41SS01', 'SecuString', NULL, 'OperatorScopeBranch', '本分公司', 'OperatorScope', 1, 1);
+INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH41SS02', 'SecuString', NULL, 'OperatorScopeAll', '所有分公司', 'OperatorScope', 1, 2);
 INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH41NT01', 'Notice', NULL, 'OperatorExpireNotice', '用户到期提醒', NULL, 1, 3);
 INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH41QS01', 'QueryScheme', NULL, 'OperatorQuery', '用户查询方案', NULL, 1, 4);
 INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjKey, SecuObjNameCN, SecuObjType, IsUsed, SN) VALUES ('MH41UI01', 'UIControl', NULL, 'OperatorPhone', '显示用户电话', NULL, 1, 5);

@@ -105,6 +105,10 @@ namespace DormeVan.Tests
 				Ui.Field<MenuItem>(f, "menuItem2").PerformClick();
 				Assert.Equal(CheckState.Unchecked, Node(tree, "MH41NC01").CheckedState);
 				Node(tree, "MH05").CheckedState = CheckState.Checked;
+				Node(tree, "NoControlMH41").CheckedState = CheckState.Checked;
+				Assert.Equal("SecuStringMH41", Node(tree, "MH41SS01").Parent.Key);
+				Node(tree, "MH41SS01").CheckedState = CheckState.Checked;
+				Node(tree, "MH41SS02").CheckedState = CheckState.Checked;
 				using (Dialogs d = new Dialogs())
 				{
 					Ui.Click(f, "UBSave");
@@ -112,7 +116,7 @@ namespace DormeVan.Tests
 				}
 				Assert.Equal("M", f.mode);
 				string[] rights = WebServicesLayer.GetRoleDefByRoleID(f.id).Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["SecuObjID"]).ToArray();
-				Assert.Equal(new[] { "MH05" }, rights);
+				Assert.Equal(new[] { "MH05", "MH41SS02" }, rights);
 
 				frmRoleMng2 reopened = Ui.Open<frmRoleMng2>("M", f.id);
 				Assert.Equal("港口管理员", Ui.Field<Control>(reopened, "UTERoleNameCN").Text);
@@ -138,7 +142,8 @@ namespace DormeVan.Tests
 					Ui.Click(f, "UBCopyFrom");
 					Ui.Click(f, "UBSave");
 				}
-				Assert.Equal(frmMain.memoryDB.Tables["RoleDef"].Select("RoleID='ADMIN'").Length, WebServicesLayer.GetRoleDefByRoleID("CLERK").Tables[0].Rows.Count);
+				// Of the scope options only one stays ticked: the last.
+				Assert.Equal(frmMain.memoryDB.Tables["RoleDef"].Select("RoleID='ADMIN' AND SecuObjID<>'MH41SS01'").Length, WebServicesLayer.GetRoleDefByRoleID("CLERK").Tables[0].Rows.Count);
 			});
 		}
 	}

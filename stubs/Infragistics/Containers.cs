@@ -229,6 +229,23 @@ namespace Infragistics.Win.UltraWinTree
 		public UltraTreeNode ActiveNode { get { return SelectedNode as UltraTreeNode; } set { SelectedNode = value; } }
 		public Appearance Appearance { get; set; }
 		public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
+		/// <summary>Only CheckBox and OptionButton nodes take a tick (TreeView gives every node a box).</summary>
+		protected override void OnBeforeCheck(TreeViewCancelEventArgs e)
+		{
+			UltraTreeNode node = e.Node as UltraTreeNode;
+			if (node != null && !node.Checked && node.Override.NodeStyle != NodeStyle.CheckBox && node.Override.NodeStyle != NodeStyle.CheckBoxTriState
+				&& node.Override.NodeStyle != NodeStyle.OptionButton) e.Cancel = true;
+			base.OnBeforeCheck(e);
+		}
+		/// <summary>A ticked option unticks its sibling options.</summary>
+		protected override void OnAfterCheck(TreeViewEventArgs e)
+		{
+			base.OnAfterCheck(e);
+			UltraTreeNode node = e.Node as UltraTreeNode;
+			if (node == null || !node.Checked || node.Override.NodeStyle != NodeStyle.OptionButton) return;
+			foreach (TreeNode sibling in e.Node.Parent == null ? base.Nodes : e.Node.Parent.Nodes)
+				if (sibling != node && sibling is UltraTreeNode && ((UltraTreeNode)sibling).Override.NodeStyle == NodeStyle.OptionButton) sibling.Checked = false;
+		}
 		protected override void OnAfterSelect(TreeViewEventArgs e)
 		{
 			base.OnAfterSelect(e);
