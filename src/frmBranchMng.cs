@@ -1973,8 +1973,7 @@ namespace DormeVan.WinSysMng
 				else drCoagent=dsCoagent.Tables["Coagent"].Rows[0];
 				drCoagent["CoagentShort"]=drBranch["BranchShort"];
 				drCoagent["CoagentNameCN"]=drBranch["BranchName"];
-				// The English partner name takes the Chinese branch name, not BranchNameEN.
-				drCoagent["CoagentNameEN"]=drBranch["BranchName"];
+				drCoagent["CoagentNameEN"]=drBranch["BranchNameEN"];
 				drCoagent["IsCustomer"]=false;
 				drCoagent["IsShipper"]=false;
 				drCoagent["IsConsignee"]=false;

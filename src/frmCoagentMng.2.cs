@@ -69,6 +69,8 @@ namespace DormeVan.WinSysMng
 					this.UCEIsAddFactory.Visible = true;
 					this.UCEIsFromCustomer.Enabled = false;
 					this.UCCustomer.Enabled = false;
+					this.UTBToCustomer.Enabled = true;
+					this.UTBJoinCustomer.Enabled = true;
 				}
 				
 				// Permissions run last. They only change Enabled and ReadOnly, so they are not

@@ -159,7 +159,7 @@ namespace DormeVan.WinSysMng
 					}
 
 					//修改：简称不应该重复
-					if(mode=="M" && dsCheck.Tables["Coagent"].Rows.Count>1)
+					if(mode=="M" && dsCheck.Tables["Coagent"].Rows.Count>0)
 					{
 						Helper.MsgInformation("该简称的合作伙伴已经存在！");
 						this.UTECoagentShort.Select();

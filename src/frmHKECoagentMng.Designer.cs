@@ -986,6 +986,7 @@ namespace DormeVan.WinSysMng
             this.UGContact.Size = new System.Drawing.Size(726, 204);
             this.UGContact.TabIndex = 3;
             this.UGContact.Text = "ultraGrid1";
+            this.UGContact.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.UGContact_InitializeLayout);
             // 
             // groupBox2
             // 
@@ -1316,7 +1317,7 @@ namespace DormeVan.WinSysMng
                         condition = " WHERE CoagentShort='" + this.UTECoagentShort.Text + "' AND CoagentID<>'" + id + "'";
                     ds = WebServicesLayer.GetCoagentByCondition(condition);
                     if ((mode == "N" && ds.Tables["Coagent"].Rows.Count > 0) ||
-                        (mode == "M" && ds.Tables["Coagent"].Rows.Count > 1))
+                        (mode == "M" && ds.Tables["Coagent"].Rows.Count > 0))
                     {
                         Helper.MsgInformation("该简称的合作伙伴已经存在！");
                         this.UTECoagentShort.Select();

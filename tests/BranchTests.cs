@@ -56,6 +56,7 @@ namespace DormeVan.Tests
 					Ui.AddGridRow(Ui.Field<UltraGrid>(f, "UGBank"), "BankName", "工商银行", "BankMoneyType", "人民币", "BankAccount", "6222000011112222");
 					Ui.AddGridRow(Ui.Field<UltraGrid>(f, "UGProperty"), "PropertyTypeID", "税号", "PropertyValue", "440100000000009");
 					Ui.Type(f, "UTEIncomeDebitSubjectNo", "1122");
+					Ui.Type(f, "UTEBranchNameEN", "Guangzhou Branch");
 					Ui.Click(f, "UBSave");
 					Assert.Equal(new[] { "请输入分公司代码，如用SZ代表深圳分公司！", "保存成功,是否继续添加?" }, d.Messages.ToArray());
 				}
@@ -65,6 +66,7 @@ namespace DormeVan.Tests
 				DataRow partner = WebServicesLayer.GetCoagentByBranchID("GZ").Tables[0].Rows[0];
 				Assert.Equal("广州", partner["CoagentShort"]);
 				Assert.Equal(true, partner["IsBranch"]);
+				Assert.Equal("Guangzhou Branch", partner["CoagentNameEN"]);
 				Assert.Equal("RMB", WebServicesLayer.GetBranchBankByBranchID("GZ").Tables[0].Rows[0]["BankMoneyType"]);
 				Assert.Equal("TaxNo", WebServicesLayer.GetBranchPropertyByBranchID("GZ").Tables[0].Rows[0]["PropertyTypeID"]);
 				Assert.Equal("1122", WebServicesLayer.GetBranchVoucherConfigByBranchID("GZ").Tables[0].Rows[0]["IncomeDebitSubjectNo"]);

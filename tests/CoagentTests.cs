@@ -26,6 +26,16 @@ namespace DormeVan.Tests
 			return f;
 		}
 
+		/// <summary>Opens the partner of that short name through 检测, as the user reaches a saved partner.</summary>
+		static frmCoagentMng CheckOpens(string shortName)
+		{
+			frmCoagentMng f = Open<frmCoagentMng>("N", "");
+			Ui.Type(f, "UTECoagentShort", shortName);
+			using (Dialogs d = new Dialogs().On<frmCoagentCheck>(delegate (frmCoagentCheck check) { Ui.Click(check, "UBOK"); }))
+				Ui.Click(f, "UBCheck");
+			return f;
+		}
+
 		static DataRow Partner(string shortName)
 		{
 			return WebServicesLayer.GetCoagentByCondition("WHERE CoagentShort='" + shortName + "'").Tables[0].Rows[0];
@@ -102,11 +112,7 @@ namespace DormeVan.Tests
 				Assert.Empty(frmMain.memoryDB.Tables["Coagent"].Select("CoagentShort='新世纪'"));
 				f.Close();
 				Assert.Single(frmMain.memoryDB.Tables["Coagent"].Select("CoagentShort='新世纪'"));
-				frmCoagentMng again = Open<frmCoagentMng>("N", "");
-				Ui.Type(again, "UTECoagentShort", "新世纪");
-				using (Dialogs d = new Dialogs().On<frmCoagentCheck>(delegate (frmCoagentCheck check) { Ui.Click(check, "UBOK"); }))
-					Ui.Click(again, "UBCheck");
-				Assert.Equal("PC0007", Ui.Field<UltraCombo>(again, "UCPayCondition").Value);
+				Assert.Equal("PC0007", Ui.Field<UltraCombo>(CheckOpens("新世纪"), "UCPayCondition").Value);
 			});
 		}
 
@@ -120,8 +126,12 @@ namespace DormeVan.Tests
 				Ui.Type(f, "UTECoagentNameEN", "Huamei Toys Co., Ltd.");
 				using (Dialogs d = new Dialogs())
 				{
+					Ui.Type(f, "UTECoagentShort", "深圳");
+					Ui.Leave(f, "UTECoagentShort");
+					Ui.Type(f, "UTECoagentShort", "华美玩具");
+					Ui.Leave(f, "UTECoagentShort");
 					Ui.Click(f, "UBSave");
-					Assert.Equal(new[] { "保存成功!" }, d.Messages.ToArray());
+					Assert.Equal(new[] { "该简称的合作伙伴已经存在！", "保存成功!" }, d.Messages.ToArray());
 				}
 				Assert.Equal("Huamei Toys Co., Ltd.", Partner("华美玩具")["CoagentNameEN"]);
 			});
@@ -152,7 +162,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmCoagentMng f = Open<frmCoagentMng>("M", "2");
+				frmCoagentMng f = CheckOpens("华美玩具");
 				using (Dialogs d = new Dialogs().On<frmToCustomer>(delegate (frmToCustomer to) { Ui.Click(to, "UBOK"); }))
 				{
 					Ui.Click(f, "UTBToCustomer");
@@ -161,7 +171,7 @@ namespace DormeVan.Tests
 				}
 				Assert.Equal("华美玩具", WebServicesLayer.GetDataSetBySQLCmd("SELECT SCustomerShort FROM SCustomer WHERE CoagentID='2'").Tables[0].Rows[0][0]);
 
-				frmCoagentMng branch = Open<frmCoagentMng>("M", "1");
+				frmCoagentMng branch = CheckOpens("深圳");
 				using (Dialogs d = new Dialogs().On<frmAllotCustomer>(delegate (frmAllotCustomer allot)
 				{
 					UltraGrid grid = Ui.Field<UltraGrid>(allot, "UGList");
@@ -191,12 +201,18 @@ namespace DormeVan.Tests
 				}
 				Assert.Equal("M", f.mode);
 				Assert.Single(frmMain.memoryDB.Tables["Coagent"].Select("CoagentShort='港快'"));
-				Assert.Equal("何九", WebServicesLayer.GetCoagentInfoByCoagentID(f.id).Tables["CoagentContact"].Rows[0]["ContactName"]);
+				DataRow contact = WebServicesLayer.GetCoagentInfoByCoagentID(f.id).Tables["CoagentContact"].Rows[0];
+				Assert.Equal("何九", contact["ContactName"]);
+				Assert.Equal(false, contact["IsDefault"]);
 				Ui.Type(f, "UTECoagentNameCN", "港快物流有限公司");
 				using (Dialogs d = new Dialogs())
 				{
+					Ui.Type(f, "UTECoagentShort", "华美玩具");
+					Ui.Leave(f, "UTECoagentShort");
+					Ui.Type(f, "UTECoagentShort", "港快");
+					Ui.Leave(f, "UTECoagentShort");
 					Ui.Click(f, "UBSave");
-					Assert.Equal(new[] { "保存成功!" }, d.Messages.ToArray());
+					Assert.Equal(new[] { "该简称的合作伙伴已经存在！", "保存成功!" }, d.Messages.ToArray());
 				}
 				Assert.Equal("港快物流有限公司", Partner("港快")["CoagentNameCN"]);
 			});
