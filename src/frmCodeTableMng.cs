@@ -607,11 +607,11 @@ namespace DormeVan.WinSysMng
 					if ("TRegion" == e.Item.Key)
 					{
 						DataTable dtTRegion = frmMain.memoryDB.Tables["TRegion"].Copy();
-						// In "TR" mode the drtregion row is added to the copy only, so it shows up
-						// as a pending change and goes to the server on the next save.
+						// In "TR" mode the drtregion row's values are added to the copy only, so they show up
+						// as a pending change and go to the server on the next save.
 						if(mode == "TR")
 						{
-							dtTRegion.ImportRow(drtregion);
+							dtTRegion.Rows.Add(drtregion.ItemArray);
 						}
 						dtTRegion.TableName = "CodeTable";
 						tableName = "TRegion";

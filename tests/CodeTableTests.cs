@@ -40,6 +40,24 @@ namespace DormeVan.Tests
 		}
 
 		[Fact]
+		public void TakesTheCallersNewTruckRegionInTRMode()
+		{
+			Ui.Run(delegate
+			{
+				frmCodeTableMng f = new frmCodeTableMng();
+				f.mode = "TR";
+				f.drtregion = frmMain.memoryDB.Tables["TRegion"].NewRow();
+				f.drtregion["ID"] = "NS";
+				f.drtregion["DefCN"] = "南山";
+				f.Show();
+				Ui.SelectItem(Ui.Field<UltraListBar>(f, "ULBNavigator"), "TRegion");
+				Assert.Equal(2, Ui.Field<UltraGrid>(f, "UGCodeTable").Rows.Count);
+				using (Dialogs d = new Dialogs()) Ui.Click(f, "UBSave");
+				Assert.Equal("南山", WebServicesLayer.GetDataSetBySQLCmd("SELECT TRegionDefCN FROM TRegion WHERE TRegionID='NS'").Tables[0].Rows[0][0]);
+			});
+		}
+
+		[Fact]
 		public void RefusesToDeleteCodesAndAsksToSaveWhenSwitching()
 		{
 			Ui.Run(delegate

@@ -18,6 +18,13 @@ namespace DormeVan.Tests
 			return f;
 		}
 
+		static void Enter(frmExchangeRateEnter enter, string rate, DateTime eff)
+		{
+			Ui.Type(enter, "UNEExchangeRate", rate);
+			Ui.Field<UltraDateTimeEditor>(enter, "UDTEEffTime").Value = eff;
+			Ui.Click(enter, "UBAdd");
+		}
+
 		[Fact]
 		public void PickingACurrencyListsItsRatesNewestFirst()
 		{
@@ -36,23 +43,35 @@ namespace DormeVan.Tests
 			Ui.Run(delegate
 			{
 				frmExchangeRateMng f = OpenUsd();
-				DateTime eff = new DateTime(2027, 1, 1);
+				DateTime eff = new DateTime(2027, 1, 1), eff2 = new DateTime(2027, 6, 1);
 				using (Dialogs d = new Dialogs().On<frmExchangeRateEnter>(delegate (frmExchangeRateEnter enter)
 				{
 					Ui.Click(enter, "UBAdd");
-					Ui.Type(enter, "UNEExchangeRate", "7.25");
-					Ui.Field<UltraDateTimeEditor>(enter, "UDTEEffTime").Value = eff;
-					Ui.Click(enter, "UBAdd");
-				}))
+					Enter(enter, "7.25", eff);
+				}).On<frmExchangeRateEnter>(delegate (frmExchangeRateEnter enter) { Enter(enter, "7.30", eff2); }))
 				{
+					Ui.Click(f, "UBAdd");
 					Ui.Click(f, "UBAdd");
 					Ui.Click(f, "UBSave");
 					Assert.Equal(new[] { "生效时间不能为空!", "汇率保存成功!" }, d.Messages.ToArray());
 				}
 				DataRow[] usd = frmMain.memoryDB.Tables["ExchangeRate"].Select("MoneyTypeID='USD'", "EffTime DESC");
-				Assert.Equal(3, usd.Length);
-				Assert.Equal(7.25m, usd[0]["ExchangeRate"]);
-				Assert.Equal(eff, usd[1]["ExpTime"]);
+				Assert.Equal(4, usd.Length);
+				Assert.Equal(7.30m, usd[0]["ExchangeRate"]);
+				Assert.Equal(eff2, usd[1]["ExpTime"]);
+				Assert.Equal(eff, usd[2]["ExpTime"]);
+
+				// A currency with no rate yet gets its first.
+				WebServicesLayer.ExecSqlCommand("INSERT INTO MoneyType (MoneyTypeID, MoneyTypeDefCN) VALUES ('EUR', '欧元')");
+				frmMain.LoadMemoryDB();
+				frmExchangeRateMng euro = Ui.Show<frmExchangeRateMng>();
+				Ui.Type(euro, "UCMoneyType", "欧元");
+				using (Dialogs d = new Dialogs().On<frmExchangeRateEnter>(delegate (frmExchangeRateEnter enter) { Enter(enter, "7.80", eff); }))
+				{
+					Ui.Click(euro, "UBAdd");
+					Ui.Click(euro, "UBSave");
+				}
+				Assert.Equal(7.80m, frmMain.memoryDB.Tables["ExchangeRate"].Select("MoneyTypeID='EUR'").Single()["ExchangeRate"]);
 			});
 		}
 

@@ -466,22 +466,25 @@ namespace DormeVan.WinMain
 		{
 			if(UCMoneyType.SelectedRow == null)
 				return;
-			// Rows[0] is the current rate of the selected currency, because of the descending sort
-			// in UCMoneyType_ValueChanged. The currency must already have at least one rate row.
-			DataRow drTemp = dsExchangeRate.Tables["ExchangeRate"].Rows[0];  
+			// The current rate of the selected currency is the newest by EffTime among the rows shown,
+			// rates added here included; a currency with no rate has none to expire.
+			DataRow[] rates = dsExchangeRate.Tables["ExchangeRate"].Select("", "EffTime DESC");
+			DataRow drTemp = rates.Length > 0 ? rates[0] : null;
 
 			frmExchangeRateEnter ExchangeRateFrm = new frmExchangeRateEnter();
-			ExchangeRateFrm.id = DormeVan.Common.GHelper.GetDBString(drTemp["ExchangeRateID"]);
+			ExchangeRateFrm.id = drTemp == null ? "" : DormeVan.Common.GHelper.GetDBString(drTemp["ExchangeRateID"]);
 			ExchangeRateFrm.mode = "N";  //新增模式.
 			//点击生效--后台就将原来汇率的失效时间改变--
 			if(DialogResult.Yes == ExchangeRateFrm.ShowDialog())
 			{
 				//修改原来汇率的失效时间.
-				DataRow[] drResult = dsExchangeRate.Tables[0].Select("ExchangeRateID='" + ExchangeRateFrm.id + "'");
 				// The new rate's effective time becomes the old rate's expiry time, so the two
 				// periods meet with no gap between them.
-				drResult[0]["ExpTime"] = ExchangeRateFrm.datetime;
-				drResult[0]["UpdateTime"] = Helper.GetSysTime();
+				if (drTemp != null)
+				{
+					drTemp["ExpTime"] = ExchangeRateFrm.datetime;
+					drTemp["UpdateTime"] = Helper.GetSysTime();
+				}
 
 				//新增的汇率.
 				DataRow drRow;
