@@ -20,7 +20,7 @@ namespace DormeVan.WinSysMng
 		protected override DataView LoadList(out string caption)
 		{
 			caption = "未对应的客户";
-			this.dsCustomer = WSLayer.GetSCustomerByCondition("WHERE IFNULL(CoagentID,'')=''");
+			this.dsCustomer = WSLayer.GetSCustomerByCondition("WHERE COALESCE(CoagentID,'')=''");
 			return this.dsCustomer.Tables["SCustomer"].DefaultView;
 		}
 

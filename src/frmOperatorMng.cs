@@ -1371,7 +1371,10 @@ namespace DormeVan.WinSysMng
                     {
                         // Answering yes rebuilds empty datasets and a new bound row, leaving the
                         // dialog open for the next user. The cached Operator table is then not
-                        // refreshed until a later save takes the path below.
+                        // refreshed until a later save takes the path below. The next user starts
+                        // with no password chosen.
+                        isSetPasswd = false;
+                        passwdSet = string.Empty;
                         SetDefaultValue();
                         this.UTEOperatorID.Focus();
                         return;

@@ -819,9 +819,8 @@ namespace DormeVan.WinSysMng
 					foreach (DataRow dr in dsRoleDef.Tables[0].Select())
 						dr.Delete();
 					DataRow[] foundRows;
-					// Permissions are copied from the cached RoleDef table in memoryDB, not
-					// fetched from the web service, so they are only as fresh as that cache.
-					foundRows = frmMain.memoryDB.Tables["RoleDef"].Select("RoleID='" + copyFromRoleID + "'");
+					// Permissions are fetched from the web service, so a role saved since the login is copied too.
+					foundRows = WebServicesLayer.GetRoleDefByRoleID(copyFromRoleID).Tables["RoleDef"].Select();
 					foreach (DataRow dr in foundRows)
 						dsRoleDef.Tables[0].LoadDataRow(dr.ItemArray, false);
 					foreach (DataRow dr in dsRoleDef.Tables[0].Rows)

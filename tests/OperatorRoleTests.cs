@@ -40,7 +40,7 @@ namespace DormeVan.Tests
 					Ui.Type(p, "UTEPasswd", "abc");
 					Ui.Type(p, "UTEPasswd2", "abc");
 					Ui.Click(p, "UBOK");
-				}).Reply(DialogResult.No))
+				}).Reply(DialogResult.Yes))
 				{
 					Ui.Type(f, "UTEOperatorID", "admin");
 					Ui.Leave(f, "UTEOperatorID");
@@ -57,6 +57,14 @@ namespace DormeVan.Tests
 					Ui.Click(f, "UBSave");
 					Assert.Equal(new[] { "用户名：admin 已经被使用，请选择其他编号", "保存成功,是否继续添加?" }, d.Messages.ToArray());
 				}
+				// The next operator, saved with the default password shown.
+				Ui.Type(f, "UTEOperatorID", "zhao");
+				Ui.Type(f, "UTEOperatorName", "赵六");
+				Ui.Type(f, "UTEPhone", "1");
+				Ui.Type(f, "UTEFax", "2");
+				Ui.AddGridRow(Ui.Field<UltraGrid>(f, "UGRole"), "RoleID", "文员");
+				using (Dialogs d = new Dialogs().Reply(DialogResult.No)) Ui.Click(f, "UBSave");
+				Assert.Null(frmMain.Login("zhao", "123"));
 				Assert.Equal("张三", frmMain.memoryDB.Tables["Operator"].Select("OperatorID='zhang'")[0]["OperatorName"]);
 				Assert.Equal("ADMIN", WebServicesLayer.GetOperatorRoleByOperatorID("zhang").Tables[0].Rows[0]["RoleID"]);
 				Assert.Equal("MH07", WebServicesLayer.GetDataSetBySQLCmd("SELECT SecuObjID FROM OperatorDefaultWindow WHERE OperatorID='zhang'").Tables[0].Rows[0][0]);
@@ -131,19 +139,22 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
+				frmRoleMng2 port = Ui.Open<frmRoleMng2>("N", "");
+				Ui.Type(port, "UTERoleNameCN", "港口管理员");
+				Node(Ui.Field<UltraTree>(port, "UTMenu"), "MH05").CheckedState = CheckState.Checked;
+				using (Dialogs d = new Dialogs()) Ui.Click(port, "UBSave");
 				frmRoleMng2 f = Ui.Open<frmRoleMng2>("M", "CLERK");
 				using (Dialogs d = new Dialogs().On<frmRoleMngCopyFrom>(delegate (frmRoleMngCopyFrom c)
 				{
 					UltraGrid roles = Ui.Field<UltraGrid>(c, "UGList");
-					roles.ActiveRow = roles.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["RoleID"].Value == "ADMIN");
+					roles.ActiveRow = roles.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["RoleID"].Value == port.id);
 					Ui.Click(c, "UBOK");
 				}))
 				{
 					Ui.Click(f, "UBCopyFrom");
 					Ui.Click(f, "UBSave");
 				}
-				// Of the scope options only one stays ticked: the last.
-				Assert.Equal(frmMain.memoryDB.Tables["RoleDef"].Select("RoleID='ADMIN' AND SecuObjID<>'MH41SS01'").Length, WebServicesLayer.GetRoleDefByRoleID("CLERK").Tables[0].Rows.Count);
+				Assert.Equal("MH05", WebServicesLayer.GetRoleDefByRoleID("CLERK").Tables[0].Rows.Cast<DataRow>().Single()["SecuObjID"]);
 			});
 		}
 	}
