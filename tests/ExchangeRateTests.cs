@@ -18,10 +18,13 @@ namespace DormeVan.Tests
 			return f;
 		}
 
-		static void Enter(frmExchangeRateEnter enter, string rate, DateTime eff)
+		/// <summary>Types the rate, ticks the date's box and, given one, picks that date.</summary>
+		static void Enter(frmExchangeRateEnter enter, string rate, DateTime? eff)
 		{
 			Ui.Type(enter, "UNEExchangeRate", rate);
-			Ui.Field<UltraDateTimeEditor>(enter, "UDTEEffTime").Value = eff;
+			UltraDateTimeEditor date = Ui.Field<UltraDateTimeEditor>(enter, "UDTEEffTime");
+			Ui.ClickAt(date, 8, date.Height / 2);
+			if (eff != null) date.DateTime = eff.Value;
 			Ui.Click(enter, "UBAdd");
 		}
 
@@ -43,12 +46,12 @@ namespace DormeVan.Tests
 			Ui.Run(delegate
 			{
 				frmExchangeRateMng f = OpenUsd();
-				DateTime eff = new DateTime(2027, 1, 1), eff2 = new DateTime(2027, 6, 1);
+				DateTime eff = new DateTime(2027, 6, 1);
 				using (Dialogs d = new Dialogs().On<frmExchangeRateEnter>(delegate (frmExchangeRateEnter enter)
 				{
 					Ui.Click(enter, "UBAdd");
-					Enter(enter, "7.25", eff);
-				}).On<frmExchangeRateEnter>(delegate (frmExchangeRateEnter enter) { Enter(enter, "7.30", eff2); }))
+					Enter(enter, "7.25", null);
+				}).On<frmExchangeRateEnter>(delegate (frmExchangeRateEnter enter) { Enter(enter, "7.30", eff); }))
 				{
 					Ui.Click(f, "UBAdd");
 					Ui.Click(f, "UBAdd");
@@ -58,8 +61,8 @@ namespace DormeVan.Tests
 				DataRow[] usd = frmMain.memoryDB.Tables["ExchangeRate"].Select("MoneyTypeID='USD'", "EffTime DESC");
 				Assert.Equal(4, usd.Length);
 				Assert.Equal(7.30m, usd[0]["ExchangeRate"]);
-				Assert.Equal(eff2, usd[1]["ExpTime"]);
-				Assert.Equal(eff, usd[2]["ExpTime"]);
+				Assert.Equal(eff, usd[1]["ExpTime"]);
+				Assert.Equal(usd[1]["EffTime"], usd[2]["ExpTime"]);
 
 				// A currency with no rate yet gets its first.
 				WebServicesLayer.ExecSqlCommand("INSERT INTO MoneyType (MoneyTypeID, MoneyTypeDefCN) VALUES ('EUR', '欧元')");

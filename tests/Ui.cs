@@ -87,6 +87,13 @@ namespace DormeVan.Tests
 			typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(form, control), new object[] { EventArgs.Empty });
 		}
 
+		/// <summary>Clicks the control at that point, as the mouse does.</summary>
+		public static void ClickAt(Control control, int x, int y)
+		{
+			foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+				typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+		}
+
 		/// <summary>Presses the key in the form's control.</summary>
 		public static void Press(object form, string control, Keys key)
 		{

@@ -103,6 +103,10 @@ namespace Infragistics.Win.UltraWinEditors
 			}
 		}
 		bool setting;
+		// Mono's box, ticked or unticked by the user, raises no ValueChanged: it is taken when the mouse or key goes up.
+		protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); TakeChecked(); }
+		protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); TakeChecked(); }
+		void TakeChecked() { if (empty != (ShowCheckBox && !Checked)) OnValueChanged(EventArgs.Empty); }
 		protected override void OnValueChanged(EventArgs e)
 		{
 			if (!setting) empty = ShowCheckBox && !Checked;
