@@ -29,6 +29,17 @@ namespace DormeVan.Tests
 			return null;
 		}
 
+		/// <summary>Fills in a clerk with the default password and saves, not adding another.</summary>
+		static void AddClerk(frmOperatorMng f, string id, string name)
+		{
+			Ui.Type(f, "UTEOperatorID", id);
+			Ui.Type(f, "UTEOperatorName", name);
+			Ui.Type(f, "UTEPhone", "1");
+			Ui.Type(f, "UTEFax", "2");
+			Ui.AddGridRow(Ui.Field<UltraGrid>(f, "UGRole"), "RoleID", "文员");
+			using (Dialogs d = new Dialogs().Reply(DialogResult.No)) Ui.Click(f, "UBSave");
+		}
+
 		[Fact]
 		public void AddsAnOperatorWithPasswordRolesAndDefaultWindowsWhoThenLogsIn()
 		{
@@ -58,12 +69,7 @@ namespace DormeVan.Tests
 					Assert.Equal(new[] { "用户名：admin 已经被使用，请选择其他编号", "保存成功,是否继续添加?" }, d.Messages.ToArray());
 				}
 				// The next operator, saved with the default password shown.
-				Ui.Type(f, "UTEOperatorID", "zhao");
-				Ui.Type(f, "UTEOperatorName", "赵六");
-				Ui.Type(f, "UTEPhone", "1");
-				Ui.Type(f, "UTEFax", "2");
-				Ui.AddGridRow(Ui.Field<UltraGrid>(f, "UGRole"), "RoleID", "文员");
-				using (Dialogs d = new Dialogs().Reply(DialogResult.No)) Ui.Click(f, "UBSave");
+				AddClerk(f, "zhao", "赵六");
 				Assert.Null(frmMain.Login("zhao", "123"));
 				Assert.Equal("张三", frmMain.memoryDB.Tables["Operator"].Select("OperatorID='zhang'")[0]["OperatorName"]);
 				Assert.Equal("ADMIN", WebServicesLayer.GetOperatorRoleByOperatorID("zhang").Tables[0].Rows[0]["RoleID"]);
@@ -78,13 +84,7 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
-				frmOperatorMng f = Ui.Open<frmOperatorMng>("N", "");
-				Ui.Type(f, "UTEOperatorID", "li");
-				Ui.Type(f, "UTEOperatorName", "李四");
-				Ui.Type(f, "UTEPhone", "1");
-				Ui.Type(f, "UTEFax", "2");
-				Ui.AddGridRow(Ui.Field<UltraGrid>(f, "UGRole"), "RoleID", "文员");
-				using (Dialogs d = new Dialogs().Reply(DialogResult.No)) Ui.Click(f, "UBSave");
+				AddClerk(Ui.Open<frmOperatorMng>("N", ""), "li", "李四");
 
 				frmOperatorMng edit = Ui.Open<frmOperatorMng>("M", "li");
 				Assert.Equal("修改用户", edit.Text);
