@@ -508,7 +508,7 @@ namespace DormeVan.WinMain
 		private void UCMoneyType_ValueChanged(object sender, System.EventArgs e)
 		{
 			// Doubling single quotes keeps the currency ID inside one SQL string literal. Sorting
-			// by EffTime DESC puts the newest rate in Rows[0], which UBAdd_Click depends on.
+			// by EffTime DESC puts the newest rate in Rows[0].
 			string sWhere = "WHERE MoneyTypeID='"+DormeVan.Common.GHelper.GetDBString(UCMoneyType.Value).Replace("'", "''") + "' ORDER BY EffTime DESC ";
 			dsExchangeRate = WebServicesLayer.GetExchangeRateByCondition(sWhere);
 
