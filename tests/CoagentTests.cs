@@ -36,6 +36,20 @@ namespace DormeVan.Tests
 			return f;
 		}
 
+		/// <summary>In mode M another partner's short name is refused with a message; its own one saves.</summary>
+		static void RenamesToATakenShortNameThenBackAndSaves(frmBaseMng f, string taken, string own)
+		{
+			using (Dialogs d = new Dialogs())
+			{
+				Ui.Type(f, "UTECoagentShort", taken);
+				Ui.Leave(f, "UTECoagentShort");
+				Ui.Type(f, "UTECoagentShort", own);
+				Ui.Leave(f, "UTECoagentShort");
+				Ui.Click(f, "UBSave");
+				Assert.Equal(new[] { "该简称的合作伙伴已经存在！", "保存成功!" }, d.Messages.ToArray());
+			}
+		}
+
 		static DataRow Partner(string shortName)
 		{
 			return WebServicesLayer.GetCoagentByCondition("WHERE CoagentShort='" + shortName + "'").Tables[0].Rows[0];
@@ -124,15 +138,7 @@ namespace DormeVan.Tests
 				frmCoagentMng f = Open<frmCoagentMng>("M", "2");
 				Assert.Equal(((System.DateTime)Partner("华美玩具")["CreateTime"]).ToShortDateString(), Ui.Field<UltraDateTimeEditor>(f, "UDTECreateTime").Text);
 				Ui.Type(f, "UTECoagentNameEN", "Huamei Toys Co., Ltd.");
-				using (Dialogs d = new Dialogs())
-				{
-					Ui.Type(f, "UTECoagentShort", "深圳");
-					Ui.Leave(f, "UTECoagentShort");
-					Ui.Type(f, "UTECoagentShort", "华美玩具");
-					Ui.Leave(f, "UTECoagentShort");
-					Ui.Click(f, "UBSave");
-					Assert.Equal(new[] { "该简称的合作伙伴已经存在！", "保存成功!" }, d.Messages.ToArray());
-				}
+				RenamesToATakenShortNameThenBackAndSaves(f, "深圳", "华美玩具");
 				Assert.Equal("Huamei Toys Co., Ltd.", Partner("华美玩具")["CoagentNameEN"]);
 			});
 		}
@@ -205,15 +211,7 @@ namespace DormeVan.Tests
 				Assert.Equal("何九", contact["ContactName"]);
 				Assert.Equal(false, contact["IsDefault"]);
 				Ui.Type(f, "UTECoagentNameCN", "港快物流有限公司");
-				using (Dialogs d = new Dialogs())
-				{
-					Ui.Type(f, "UTECoagentShort", "华美玩具");
-					Ui.Leave(f, "UTECoagentShort");
-					Ui.Type(f, "UTECoagentShort", "港快");
-					Ui.Leave(f, "UTECoagentShort");
-					Ui.Click(f, "UBSave");
-					Assert.Equal(new[] { "该简称的合作伙伴已经存在！", "保存成功!" }, d.Messages.ToArray());
-				}
+				RenamesToATakenShortNameThenBackAndSaves(f, "华美玩具", "港快");
 				Assert.Equal("港快物流有限公司", Partner("港快")["CoagentNameCN"]);
 			});
 		}
