@@ -365,7 +365,7 @@ namespace DormeVan.WinSysMng
 						if(values!="")
 							values+=",";
 						string val=GetDBItemString(dr,dc.ColumnName);
-						if(dc.DataType==typeof(string))
+						if(dc.DataType==typeof(string) || dc.DataType==typeof(DateTime))
 							values+="'"+val+"'";
 						else if(dc.DataType==typeof(System.Boolean))
 						{
@@ -402,7 +402,7 @@ namespace DormeVan.WinSysMng
 						if(set!="")
 							set+=",";
 						string val=GetDBItemString(dr,dc.ColumnName);
-						if(dc.DataType==typeof(string))
+						if(dc.DataType==typeof(string) || dc.DataType==typeof(DateTime))
 							set+=dc.ColumnName+"='"+val+"'";
 						else if(dc.DataType==typeof(System.Boolean))
 						{

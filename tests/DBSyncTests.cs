@@ -62,6 +62,34 @@ namespace DormeVan.Tests
 		}
 
 		[Fact]
+		public void TheScriptForATableWithDatesRunsOnTheDatabase()
+		{
+			string xml = TempFile(".xml"), script = TempFile(".sql");
+			Ui.Run(delegate
+			{
+				frmDBSync f = Ui.Show<frmDBSync>();
+				Ui.Field<ComboBox>(f, "CBTable").Text = "ExchangeRate";
+				using (Dialogs d = new Dialogs().On<Form>(delegate (Form dialog) { Ui.AnswerFileDialog(dialog, xml); }))
+					Ui.Click(f, "UTExport");
+				DataSet ds = new DataSet();
+				ds.ReadXml(xml);
+				DataTable rates = ds.Tables["ExchangeRate"];
+				rates.Rows[0]["ExchangeRate"] = 7.3456m;
+				rates.Rows[0]["EffTime"] = new DateTime(2021, 2, 3);
+				rates.Rows.Add("5", "HKD", 0.92m, new DateTime(2027, 1, 1, 8, 30, 0));
+				ds.WriteXml(xml, XmlWriteMode.WriteSchema);
+				using (Dialogs d = new Dialogs().On<Form>(delegate (Form open) { Ui.AnswerFileDialog(open, xml); })
+					.Reply(DialogResult.Yes).On<Form>(delegate (Form save) { Ui.AnswerFileDialog(save, script); }))
+					Ui.Click(f, "UBImport");
+				foreach (string statement in File.ReadAllLines(script))
+					WebServicesLayer.ExecSqlCommand(statement);
+				DataTable saved = WebServicesLayer.GetDataSetBySQLCmd("select ExchangeRateID, ExchangeRate, CAST(EffTime AS TEXT) AS EffTime from ExchangeRate where ExchangeRateID in ('1','5') order by ExchangeRateID").Tables[0];
+				Assert.Equal(new object[] { "1", 7.3456m, new DateTime(2021, 2, 3).ToString() }, saved.Rows[0].ItemArray);
+				Assert.Equal(new object[] { "5", 0.92m, new DateTime(2027, 1, 1, 8, 30, 0).ToString() }, saved.Rows[1].ItemArray);
+			});
+		}
+
+		[Fact]
 		public void TheSchemeStepsStopWithTheDatabasesError()
 		{
 			Ui.Run(delegate
