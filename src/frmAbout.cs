@@ -299,6 +299,7 @@ namespace DormeVan.WinSysMng
             {
                 Form frm = Helper.CreateForm("WinSysMng.dll", "DormeVan.WinSysMng.frmDBSync");
                 frm.ShowDialog();
+                frm.Dispose();
             }
 		}
 

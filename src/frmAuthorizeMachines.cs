@@ -215,10 +215,10 @@ namespace DormeVan.WinSysMng
             try
             {
                 // Shared grid setup runs first, so the new-row setting below is applied on top of
-                // it.
+                // it: the list holds only the machines recorded when they first start.
                 Helper.InitUltraGridWithEdit(this.UGList, "客户机列表");
 
-                this.UGList.DisplayLayout.Override.AllowAddNew = AllowAddNew.Yes; 
+                this.UGList.DisplayLayout.Override.AllowAddNew = AllowAddNew.No; 
 
                 ValueListsCollection valueLists = UGList.DisplayLayout.ValueLists;
                 // The value list is registered under the key "Operator", which InitializeLayout

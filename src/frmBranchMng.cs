@@ -2031,18 +2031,6 @@ namespace DormeVan.WinSysMng
 				bool bl=WebServicesLayer.SaveBranch1(dsCoagent,dsBranch,dsBranchBank,dsBranchProperty,dsBranchVoucherConfig);
 				if (bl) 
 				{
-					// After a successful first save the user may keep editing: switching mode to
-					// "M" and calling SetDefaultValue reloads every data set from the server by
-					// id, so later saves update the stored rows instead of inserting them again.
-					if ("N"==mode && System.Windows.Forms.DialogResult.Yes==WinMain.Helper.MsgConfirm("Message.Save.Query")) 
-					{
-						mode="M";
-						id=UTEBranchID.Text;
-						SetDefaultValue();
-						UTEBranchID.Focus();
-						return;
-					}
-					if ("M" == mode ) WinMain.Helper.MsgInformation("Message.Save.OK");
 					//增加刷新动作
 					//重新引用分公司信息
 					
@@ -2061,6 +2049,18 @@ namespace DormeVan.WinSysMng
 					WinMain.frmMain.memoryDB.Tables.Remove("BranchProperty");
 					System.Data.DataTable dt3=ds2.Tables["BranchProperty"].Copy();
 					WinMain.frmMain.memoryDB.Tables.Add(dt3);
+					// After a successful first save the user may keep editing: switching mode to
+					// "M" and calling SetDefaultValue reloads every data set from the server by
+					// id, so later saves update the stored rows instead of inserting them again.
+					if ("N"==mode && System.Windows.Forms.DialogResult.Yes==WinMain.Helper.MsgConfirm("Message.Save.Query")) 
+					{
+						mode="M";
+						id=UTEBranchID.Text;
+						SetDefaultValue();
+						UTEBranchID.Focus();
+						return;
+					}
+					if ("M" == mode ) WinMain.Helper.MsgInformation("Message.Save.OK");
 					DialogResult=DialogResult.OK;
 				}				
 			}

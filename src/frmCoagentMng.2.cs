@@ -209,8 +209,8 @@ namespace DormeVan.WinSysMng
             dv.Table = frmMain.memoryDB.Tables["Operator"];
             // Only employees flagged as sales who have no expiry, or whose expiry is today or
             // later, are listed. An operator whose ExpTime equals today's date still appears. The
-            // # delimiters mark a date literal in DataView filter syntax.
-            dv.RowFilter = "IsSales=1 AND OperatorTypeID='Employee' AND (ExpTime IS NULL OR ExpTime>=#" + Helper.GetSysTime().ToShortDateString()+"#)";
+            // # delimiters mark a date literal in DataView filter syntax, which reads it month first.
+            dv.RowFilter = "IsSales=1 AND OperatorTypeID='Employee' AND (ExpTime IS NULL OR ExpTime>=#" + Helper.GetSysTime().ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture)+"#)";
             // Sorting by name orders the dropdown. Items are added in view order, so the value
             // list keeps that order.
             dv.Sort = "OperatorName";            

@@ -127,6 +127,12 @@ namespace DormeVan.WinSysMng
 				throw exp;
 			}
 		}
+		private void UTECoagentShort_ValueChanged(object sender, System.EventArgs e)
+		{
+			//简称改了，须重新检测
+			this.IsCoagentShortChecked = false;
+		}
+
 		private void UTECoagentShort_Leave(object sender, System.EventArgs e)
 		{
 			try
@@ -152,7 +158,7 @@ namespace DormeVan.WinSysMng
 					DataSet dsCheck = WebServicesLayer.GetCoagentByCondition(condition);
 
 					//新增，简称应该不存在
-					if(mode=="N" && dsCheck.Tables["Coagent"].Rows.Count>0)
+					if((mode=="N" || mode=="NP") && dsCheck.Tables["Coagent"].Rows.Count>0)
 					{
 						Helper.MsgInformation("该简称的合作伙伴已经存在！");
 						this.UTECoagentShort.Select();
@@ -244,7 +250,7 @@ namespace DormeVan.WinSysMng
 				if(UCCustomer.DataSource==null)
 				{
 					//绑定客户
-					string condition = "WHERE SCustomerStatusID='Normal' AND CoagentID = '' OR CoagentID IS NULL";
+					string condition = "WHERE SCustomerStatusID='Normal' AND (CoagentID = '' OR CoagentID IS NULL)";
 					DataSet ds=WSLayer.GetSCustomerByCondition(condition);
 					this.UCCustomer.Hz2HeadPyDataBind(ds.Tables[0].DefaultView,"SCustomerID","SCustomerName");
 				}
@@ -308,6 +314,8 @@ namespace DormeVan.WinSysMng
 					drFactory["FactoryAddress"]=this.UTEAddressCN.Text;
 
 					this.dsCoagentFactory.Tables["CoagentFactory"].Rows.Add(drFactory);
+					// The factory is added once: a later or retried save sends the row already added.
+					this.UCEIsAddFactory.Checked = false;
 				}
 
 				if(WebServicesLayer.SaveCoagent(ref this.dsCoagent,this.dsCoagentContact,this.dsCoagentBankAccount,this.dsCoagentFactory,this.dsCoagentPort,this.dsCoagentSales,this.dsCoagentInvoiceHeader))

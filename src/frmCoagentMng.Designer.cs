@@ -1723,6 +1723,7 @@ namespace DormeVan.WinSysMng
             this.UTECoagentShort.Size = new System.Drawing.Size(168, 23);
             this.UTECoagentShort.TabIndex = 0;
             this.UTECoagentShort.Leave += new System.EventHandler(this.UTECoagentShort_Leave);
+            this.UTECoagentShort.ValueChanged += new System.EventHandler(this.UTECoagentShort_ValueChanged);
             // 
             // ultraLabel8
             // 

@@ -270,6 +270,8 @@ namespace DormeVan.WinSysMng
 		private void UBImport_Click(object sender, System.EventArgs e)
 		{
 			DataSet dsSource=ReadXmlFile2Ds();
+			if(dsSource.Tables.Count==0)
+				return;
 			string tableName=dsSource.Tables[0].TableName;
 			DataSet dsTarget=GetTableDataFromDB(tableName);
 			if(DialogResult.Yes!=Helper.MsgConfirm(string.Format("导入表{0}数据",tableName)))
@@ -296,7 +298,7 @@ namespace DormeVan.WinSysMng
 						tablePKValue=GHelper.GetDBString(drSource[tablePK]);
 						// At most one match is expected. Only the first match is compared and
 						// used.
-						matchRows=dsTarget.Tables[tableName].Select(tablePK+"='"+tablePKValue+"'");
+						matchRows=dsTarget.Tables[tableName].Select(tablePK+"='"+tablePKValue.Replace("'","''")+"'");
 						if(matchRows.Length>0)
 						{
 							// Changed rows get an UPDATE built from the XML row. Rows missing from
@@ -315,7 +317,7 @@ namespace DormeVan.WinSysMng
 					foreach(DataRow drTarget in dsTarget.Tables[tableName].Rows)
 					{
 						tablePKTarget=GHelper.GetDBString(drTarget[tablePK]);
-						matchRowsSource=dsSource.Tables[tableName].Select(tablePK+"='"+tablePKTarget+"'");
+						matchRowsSource=dsSource.Tables[tableName].Select(tablePK+"='"+tablePKTarget.Replace("'","''")+"'");
 						if(matchRowsSource.Length==0)
 							sw.WriteLine(BuildSql(drTarget,"D"));
 					}
@@ -365,7 +367,7 @@ namespace DormeVan.WinSysMng
 						if(values!="")
 							values+=",";
 						string val=GetDBItemString(dr,dc.ColumnName);
-						if(dc.DataType==typeof(string) || dc.DataType==typeof(DateTime))
+						if(dc.DataType==typeof(string) || dc.DataType==typeof(DateTime) || dc.DataType==typeof(Guid))
 							values+="'"+val+"'";
 						else if(dc.DataType==typeof(System.Boolean))
 						{
@@ -402,7 +404,7 @@ namespace DormeVan.WinSysMng
 						if(set!="")
 							set+=",";
 						string val=GetDBItemString(dr,dc.ColumnName);
-						if(dc.DataType==typeof(string) || dc.DataType==typeof(DateTime))
+						if(dc.DataType==typeof(string) || dc.DataType==typeof(DateTime) || dc.DataType==typeof(Guid))
 							set+=dc.ColumnName+"='"+val+"'";
 						else if(dc.DataType==typeof(System.Boolean))
 						{
@@ -416,9 +418,11 @@ namespace DormeVan.WinSysMng
 						else
 							set+=dc.ColumnName+"="+val;
 					}
+					else
+						set+=(set!=""?",":"")+dc.ColumnName+"=NULL";
 				}
-				// If every non-key column is null, no statement is produced and the result stays
-				// empty.
+				// A null column is set to NULL, so the database's value is cleared. Only a row
+				// with no column but its key produces no statement.
 				if(set!="")
 					sql=string.Format("Update {0} set {1} where {2}='{3}';",dr.Table.TableName,set,tablePK,pk.Replace("'","''"));
 			}
@@ -483,8 +487,7 @@ namespace DormeVan.WinSysMng
 			OpenFileDialog fileDialog=new OpenFileDialog();
 			fileDialog.Filter="Xml文档(*.xml)|*.xml|所有文件(*.*)|*.*";
 			DataSet ds=new DataSet();
-			// If the dialog is cancelled, an empty DataSet is returned. Callers that index
-			// Tables[0] will then throw.
+			// If the dialog is cancelled, an empty DataSet is returned, and the caller stops.
 			if(DialogResult.OK==fileDialog.ShowDialog())
 				ds.ReadXml(fileDialog.FileName);
 			return ds;
@@ -625,6 +628,8 @@ namespace DormeVan.WinSysMng
 		private void ProcessImport()
 		{
 			DataSet dsSource=OpenXmlFile2DataSet();
+			if(dsSource.Tables.Count==0)
+				return;
 			DataSet dsTarget=GetSchemeFromDB();
 
 			DataTable dtSourceTables=dsSource.Tables["DataTables"];
@@ -767,6 +772,8 @@ namespace DormeVan.WinSysMng
 				byte[] data;
 				MemoryStream ms;
 				FileStream fs;
+				// The fixed folder is made where it does not exist yet.
+				Directory.CreateDirectory("c:\\RPT3");
 				
 				foreach(DataRow dr1 in ds.Tables["Template"].Rows)
 				{
@@ -820,6 +827,7 @@ namespace DormeVan.WinSysMng
 				FileStream fs=new FileStream(tmp,FileMode.Open,FileAccess.Read);
 				byte[] data=new byte[fs.Length];
 				fs.Read(data,0,(int)fs.Length);
+				fs.Close();
 
 				// This strips the eight characters of the folder prefix "c:\RPT3\", leaving just
 				// the file name.

@@ -609,6 +609,7 @@ namespace DormeVan.WinSysMng
             this.ultraLabel7.Size = new System.Drawing.Size(96, 21);
             this.ultraLabel7.TabIndex = 78;
             this.ultraLabel7.Text = "英文地址：";
+            this.ultraLabel7.Click += new System.EventHandler(this.ULAddressEN_Click);
             // 
             // UTEAddressCN
             // 
@@ -732,6 +733,7 @@ namespace DormeVan.WinSysMng
             this.UTECoagentShort.Size = new System.Drawing.Size(228, 23);
             this.UTECoagentShort.TabIndex = 0;
             this.UTECoagentShort.Leave += new System.EventHandler(this.UTECoagentShort_Leave);
+            this.UTECoagentShort.ValueChanged += new System.EventHandler(this.UTECoagentShort_ValueChanged);
             // 
             // ultraLabel8
             // 
@@ -1316,7 +1318,7 @@ namespace DormeVan.WinSysMng
                     else if (mode == "M")
                         condition = " WHERE CoagentShort='" + this.UTECoagentShort.Text + "' AND CoagentID<>'" + id + "'";
                     ds = WebServicesLayer.GetCoagentByCondition(condition);
-                    if ((mode == "N" && ds.Tables["Coagent"].Rows.Count > 0) ||
+                    if (((mode == "N" || mode == "NP") && ds.Tables["Coagent"].Rows.Count > 0) ||
                         (mode == "M" && ds.Tables["Coagent"].Rows.Count > 0))
                     {
                         Helper.MsgInformation("该简称的合作伙伴已经存在！");
@@ -1329,6 +1331,12 @@ namespace DormeVan.WinSysMng
                 WebServicesLayer.ReportException("Operator:" + frmMain.operatorID + ex.ToString());
                 throw ex;
             }
+        }
+
+        private void UTECoagentShort_ValueChanged(object sender, EventArgs e)
+        {
+            //简称改了，须重新检测
+            IsCoagentShortChecked = false;
         }
 
         private void UGContact_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
@@ -1376,6 +1384,30 @@ namespace DormeVan.WinSysMng
 
                 if (retValue == true)
                 {
+                    //增量更新合作伙伴
+                    long maxtime = 0;
+                    foreach (DataRow dr in frmMain.memoryDB.Tables["Coagent"].Rows)
+                    {
+                        byte[] byteTimeStamp = (byte[])dr["TimeStamp"];
+                        long lngTimeStamp = Convert.ToInt64(Helper.ByteArrayToHexString(byteTimeStamp), 16);
+                        if (lngTimeStamp > maxtime)
+                            maxtime = lngTimeStamp;
+                    }
+                    string strCondition = "WHERE TimeStamp>" + maxtime.ToString();
+                    //根据条件刷新内存数据库
+                    DataSet ds = WebServicesLayer.GetCoagentByCondition(strCondition);
+                    foreach (DataRow dr in ds.Tables["Coagent"].Rows)
+                    {
+                        string keyvalue = dr["CoagentID"].ToString();
+                        DataRow[] findrows;
+                        findrows = frmMain.memoryDB.Tables["Coagent"].Select("CoagentID='"+keyvalue+"'");
+                        if(findrows.Length==1)
+                            findrows[0].Delete();
+                        frmMain.memoryDB.Tables["Coagent"].Rows.Add(dr.ItemArray);
+                    }
+                    frmMain.memoryDB.AcceptChanges();
+                    frmMain.omdb.RaiseMemoryDBChanged("Coagent");
+
                     //提示新增还是结束
                     if ("N" == mode)
                     {
@@ -1410,30 +1442,6 @@ namespace DormeVan.WinSysMng
                     }
                     else if ("M" == mode)
                         Helper.MsgInformation("Message.Save.OK");
-
-                    //增量更新合作伙伴
-                    long maxtime = 0;
-                    foreach (DataRow dr in frmMain.memoryDB.Tables["Coagent"].Rows)
-                    {
-                        byte[] byteTimeStamp = (byte[])dr["TimeStamp"];
-                        long lngTimeStamp = Convert.ToInt64(Helper.ByteArrayToHexString(byteTimeStamp), 16);
-                        if (lngTimeStamp > maxtime)
-                            maxtime = lngTimeStamp;
-                    }
-                    string strCondition = "WHERE TimeStamp>" + maxtime.ToString();
-                    //根据条件刷新内存数据库
-                    DataSet ds = WebServicesLayer.GetCoagentByCondition(strCondition);
-                    foreach (DataRow dr in ds.Tables["Coagent"].Rows)
-                    {
-                        string keyvalue = dr["CoagentID"].ToString();
-                        DataRow[] findrows;
-                        findrows = frmMain.memoryDB.Tables["Coagent"].Select("CoagentID='"+keyvalue+"'");
-                        if(findrows.Length==1)
-                            findrows[0].Delete();
-                        frmMain.memoryDB.Tables["Coagent"].Rows.Add(dr.ItemArray);
-                    }
-                    frmMain.memoryDB.AcceptChanges();
-                    frmMain.omdb.RaiseMemoryDBChanged("Coagent");
 
                     this.id = Helper.GetDBString(this.dsCoagent.Tables["Coagent"].Rows[0]["CoagentID"]);
                     this.DialogResult = DialogResult.OK;

@@ -1164,8 +1164,8 @@ namespace DormeVan.WinSysMng
         {
             string roleidlist = "";
             // This builds a quoted SQL list with quotes doubled. For roles A and O'B it becomes
-            // 'A','O''B'.
-            foreach (DataRow dr in dsOperatorRole.Tables[0].Rows)
+            // 'A','O''B'. Select() leaves out the role rows the user deleted.
+            foreach (DataRow dr in dsOperatorRole.Tables[0].Select())
             {
                 if (roleidlist != "")
                     roleidlist += ",";
@@ -1309,8 +1309,8 @@ namespace DormeVan.WinSysMng
                 //不同角色必须选择至少一个
                 UGRole.UpdateData();
                 // A grid edit still in progress is committed just above, so a role row the user is
-                // still typing counts toward this minimum of one.
-                if (dsOperatorRole.Tables["OperatorRole"].Rows.Count < 1)
+                // still typing counts toward this minimum of one; a deleted one does not.
+                if (dsOperatorRole.Tables["OperatorRole"].Select().Length < 1)
                 {
                     Helper.MsgInformation("请选择用户权限！");
                     return;
@@ -1366,13 +1366,21 @@ namespace DormeVan.WinSysMng
 
                 if (WebServicesLayer.SaveOperator(dsOperator,dsOperatorRole,dsOperatorDefaultWindow))
                 {
+                    //保存用户信息后，memoryDB表内再把Operator表读出来，使修改不重新登录即可生效
+                    DataSet dsAllOperators = WebServicesLayer.GetOperatorByCondition("WHERE 1=1");//没有使用的操作员也要显示，则去掉查询条件
+                    // The cached table is replaced rather than merged. Copy is needed because a
+                    // DataTable that already belongs to the returned DataSet cannot be added to
+                    // another one.
+                    frmMain.memoryDB.Tables.Remove("Operator");
+                    DataTable dt = dsAllOperators.Tables["Operator"].Copy();
+                    frmMain.memoryDB.Tables.Add(dt);
+
                     //如果是添加方式，提示是否继续增加
                     if ("N" == mode && DialogResult.Yes == Helper.MsgConfirm("Message.Save.Query"))
                     {
                         // Answering yes rebuilds empty datasets and a new bound row, leaving the
-                        // dialog open for the next user. The cached Operator table is then not
-                        // refreshed until a later save takes the path below. The next user starts
-                        // with no password chosen.
+                        // dialog open for the next user. The next user starts with no password
+                        // chosen.
                         isSetPasswd = false;
                         passwdSet = string.Empty;
                         SetDefaultValue();
@@ -1382,15 +1390,6 @@ namespace DormeVan.WinSysMng
                     //如果是修改方式，则给出提示
                     if ("M" == mode)
                         Helper.MsgInformation("Message.Save.OK");
-
-                    //保存用户信息后，memoryDB表内再把Operator表读出来，使修改不重新登录即可生效
-                    DataSet dsAllOperators = WebServicesLayer.GetOperatorByCondition("WHERE 1=1");//没有使用的操作员也要显示，则去掉查询条件
-                    // The cached table is replaced rather than merged. Copy is needed because a
-                    // DataTable that already belongs to the returned DataSet cannot be added to
-                    // another one.
-                    frmMain.memoryDB.Tables.Remove("Operator");
-                    DataTable dt = dsAllOperators.Tables["Operator"].Copy();
-                    frmMain.memoryDB.Tables.Add(dt);
 
                     this.DialogResult = DialogResult.OK;
                 }

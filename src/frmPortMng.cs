@@ -416,8 +416,15 @@ namespace DormeVan.WinSysMng
 				// dialog open with no reload.
 				if(WebServicesLayer.SavePort(this.dsPort))
 				{
+					System.Data.DataSet dsNew=WebServicesLayer.GetPortByCondition("WHERE 1=1");
+					// The cached Port table is swapped for a full reload after every save; the copy
+					// is needed because a DataTable cannot belong to two DataSets at once.
+					DormeVan.WinMain.frmMain.memoryDB.Tables.Remove("Port");
+					System.Data.DataTable newTable=dsNew.Tables["Port"].Copy();
+					DormeVan.WinMain.frmMain.memoryDB.Tables.Add(newTable);
+
 					// In add mode a Yes answer starts a fresh blank row and keeps the dialog open,
-					// skipping DialogResult and the shared list reload below.
+					// skipping DialogResult below, which would close it.
 					if("N"==this.mode&&DialogResult.Yes==Helper.MsgConfirm("Message.Save.Query"))
 					{
 						SetDefaultValue();
@@ -429,13 +436,6 @@ namespace DormeVan.WinSysMng
 					if("M"==this.mode) Helper.MsgInformation("Message.Save.OK");
 
 					this.DialogResult = DialogResult.OK;
-
-					System.Data.DataSet dsNew=WebServicesLayer.GetPortByCondition("WHERE 1=1");
-					// The cached Port table is swapped for a full reload; the copy is needed
-					// because a DataTable cannot belong to two DataSets at once.
-					DormeVan.WinMain.frmMain.memoryDB.Tables.Remove("Port");
-					System.Data.DataTable newTable=dsNew.Tables["Port"].Copy();
-					DormeVan.WinMain.frmMain.memoryDB.Tables.Add(newTable);
 				}
 			}
 			catch(Exception exp)

@@ -356,6 +356,8 @@ namespace DormeVan.WinSysMng
 			System.Windows.Forms.FolderBrowserDialog savedlg=new FolderBrowserDialog();
 			if (DialogResult.OK==savedlg.ShowDialog())
 				savepath= savedlg.SelectedPath+"\\";
+			else
+				return;
 			foreach(DataRow dr in dsTemplateF.Tables[0].Rows)
 			{
 				if(GHelper.GetDBBool(dr["IsChecked"]))
@@ -408,6 +410,7 @@ namespace DormeVan.WinSysMng
 								sw.WriteLine("WUXIANGPRO");
 							}						
 							string excute="";
+							if(dsText!=null)
 							foreach( DataRow drt in dsText.Tables[0].Rows)
 							{
 								excute =excute+GHelper.GetDBString(drt["text"]);
@@ -462,6 +465,7 @@ namespace DormeVan.WinSysMng
 				FileDlg.Multiselect=true;
 				if(FileDlg.ShowDialog() == DialogResult.OK)
 				{
+					path=new string[FileDlg.FileNames.Length];
 					for(int u=0;u<FileDlg.FileNames.Length;u++)
 					{
 						path[u]=FileDlg.FileNames[u];
@@ -480,7 +484,8 @@ namespace DormeVan.WinSysMng
 						tempStrX = sr.ReadToEnd();
 						parameter[0]=tempStrX.IndexOf("WUXIANGNUM");
 						parameter[1]=tempStrX.IndexOf("WUXIANGPRO");
-						strResponse = tempStrX.Substring(parameter[0],parameter[1]-parameter[0]);//strResponse中存储了SQL语句的长度和起始位
+						// A template with no procedure carries no markers: the whole file is its content.
+						strResponse = parameter[0]<0 ? "" : tempStrX.Substring(parameter[0],parameter[1]-parameter[0]);//strResponse中存储了SQL语句的长度和起始位
 					}
 
 					string[] arry2=null;
@@ -489,13 +494,14 @@ namespace DormeVan.WinSysMng
 					int maxInt=7;
 					arry2=strResponse.Split(splitChar,maxInt);//arry2[2]：datasize
 					System.IO.FileStream fs = new System.IO.FileStream(fileName,System.IO.FileMode.Open,System.IO.FileAccess.Read);
-					byte[] b=new byte[System.Convert.ToInt32(arry2[2])];
-					fs.Read(b,0,System.Convert.ToInt32(arry2[2]));
+					byte[] b=new byte[parameter[0]<0 ? fs.Length : System.Convert.ToInt32(arry2[2])];
+					fs.Read(b,0,b.Length);
+					fs.Close();
 					//为导入文件保存，传模板要素
 					string strInit="_.\\";												//将文件名中的字母全部截断
 					char[] charInit=strInit.ToCharArray();
 					string[] arryInit=null;
-					arryInit=fileName.Split(charInit);
+					arryInit=System.IO.Path.GetFileName(fileName).Split(charInit);
 					string dstWhere="WHERE SecuObjID='" + arryInit[arryInit.Length-4].Replace("'","''")+"' AND TemplateDesc='"+arryInit[arryInit.Length-3].Replace("'","''")+"."+arryInit[arryInit.Length-2].Replace("'","''")+"' AND TemplateTypeID='StatReport'";
 					DataSet findRecord=WebServicesLayer.GetTemplateByCondition(dstWhere);
 					if (findRecord.Tables["Template"].Rows.Count!=0)
@@ -563,9 +569,12 @@ namespace DormeVan.WinSysMng
 							}
 						}
                        
+						if(parameter[0]>=0)
+						{
 						WebServicesLayer.ExecSqlCommand(insert);
 						WebServicesLayer.ExecSqlCommand(drop);
  						WebServicesLayer.ExecSqlCommand(execsql);
+						}
 						if(!WebServicesLayer.SaveTemplate(ref findRecord))
 						{	
 							Helper.MsgInformation(fileName+"模版添加失败!");

@@ -594,13 +594,12 @@ namespace DormeVan.WinSysMng
 									foreach (string gname in arrayGroup)
 									{
 										UltraTreeNode ngstr = new UltraTreeNode();
-										ngstr.Key = "SecuString" + gname;
+										ngstr.Key = "SecuString" + nitem.Key + gname;
 										ngstr.Text = gname;
 										nstring.Nodes.Add(ngstr);
-										// Rows in a group are matched by the menu key prefix, not
-										// by the control item key, so a group can hold scope rows
-										// from any control item under this menu.
-										dsgstring = dtSecuObj.Select("SecuObjID like '" + aNode.Key + "*' and SecuObjCatalogID='SecuString' AND ParentID='" + gname + "'");
+										// Rows in a group are matched by the control item key, so a
+										// group holds this control item's scope rows only.
+										dsgstring = dtSecuObj.Select("SecuObjID like '" + nitem.Key + "*' and SecuObjCatalogID='SecuString' AND ParentID='" + gname + "'");
 										foreach (DataRow drstring in dsgstring)
 										{
 											UltraTreeNode nstv = new UltraTreeNode();
@@ -681,7 +680,7 @@ namespace DormeVan.WinSysMng
 					nstring.Text = "权限范围";
 					aNode.Nodes.Add(nstring);
 
-					DataRow[] dsgstring = dtSecuObj.Select("SecuObjID like '" + aNode.Key + "*' and SecuObjCatalogID='SecuString' AND ParentID IS NOT NULL");
+					DataRow[] dsgstring = dtSecuObj.Select("SecuObjID like '" + aNode.Key + "*' and SecuObjCatalogID='SecuString' AND LEN(SecuObjID)<10 AND ParentID IS NOT NULL");
 					if (dsgstring.Length == 0)
 					{
 						foreach (DataRow drstring in foundRows)
@@ -707,7 +706,7 @@ namespace DormeVan.WinSysMng
 							ngstr.Key = "SecuString" + gname;
 							ngstr.Text = gname;
 							nstring.Nodes.Add(ngstr);
-							dsgstring = dtSecuObj.Select("SecuObjID like '" + aNode.Key + "*' and SecuObjCatalogID='SecuString' AND ParentID='" + gname + "'");
+							dsgstring = dtSecuObj.Select("SecuObjID like '" + aNode.Key + "*' and SecuObjCatalogID='SecuString' AND LEN(SecuObjID)<10 AND ParentID='" + gname + "'");
 							foreach (DataRow drstring in dsgstring)
 							{
 								UltraTreeNode nstv = new UltraTreeNode();
@@ -764,8 +763,13 @@ namespace DormeVan.WinSysMng
 
 		private void UBSave_Click(object sender, System.EventArgs e)
 		{
-			// Role always holds exactly one row here: a new row in "N" mode or the fetched row in
-			// "M" mode.
+			// Role holds exactly one row here: a new row in "N" mode or the fetched row in "M"
+			// mode, unless the role is no longer there.
+			if (dsRole == null || dsRole.Tables["Role"].Rows.Count == 0)
+			{
+				Helper.MsgError("保存失败！");
+				return;
+			}
 			DataRow dr = dsRole.Tables["Role"].Rows[0];
 			dr["RoleDesc"] = this.UTERoleDesc.Text;
 			dr["RoleNameBIG"] = this.UTERoleNameBIG.Text;

@@ -570,9 +570,19 @@ namespace DormeVan.WinSysMng
 				if(Helper.IsEmpty(UCBranch,Helper.GetResString("frmCRMMng.UCPrincipal.Empty"))) return;
 				if(WebServicesLayer.SaveStack(dsStack))
 				{
+					DataSet dsCRM = WebServicesLayer.GetStackByCondition("WHERE 1=1");
+					// The cached yard list is swapped for a fresh server copy after every save. The
+					// old "Stack" table must go before the new one is added, because table names in
+					// a DataSet must be unique.
+					frmMain.memoryDB.Tables.Remove("Stack");
+					// Copy is needed because a DataTable can belong to only one DataSet, and this
+					// one still belongs to dsCRM.
+					DataTable myDT = dsCRM.Tables["Stack"].Copy();
+					frmMain.memoryDB.Tables.Add(myDT);
+
 					// In new mode, if the user chooses to add another yard, the form resets to a
-					// fresh blank row and stays open. The return skips the cache refresh and the
-					// dialog result.
+					// fresh blank row and stays open. The return skips the dialog result, which
+					// would close it.
 					if("N"==mode && DialogResult.Yes==Helper.MsgConfirm("Message.Save.Query"))
 					{
 						SetDefaultValue();
@@ -580,15 +590,6 @@ namespace DormeVan.WinSysMng
 						return;
 					}
 					if("M"==mode) Helper.MsgInformation("Message.Save.OK");
-					DataSet dsCRM = WebServicesLayer.GetStackByCondition("WHERE 1=1");
-					// The cached yard list is swapped for a fresh server copy. The old "Stack"
-					// table must go before the new one is added, because table names in a DataSet
-					// must be unique.
-					frmMain.memoryDB.Tables.Remove("Stack");
-					// Copy is needed because a DataTable can belong to only one DataSet, and this
-					// one still belongs to dsCRM.
-					DataTable myDT = dsCRM.Tables["Stack"].Copy();
-					frmMain.memoryDB.Tables.Add(myDT);
 
 					// Setting OK closes the modal dialog and tells the caller the yard was saved.
 					this.DialogResult = DialogResult.OK;

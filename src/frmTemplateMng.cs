@@ -409,15 +409,15 @@ namespace DormeVan.WinSysMng
                     isSuccess = WebServicesLayer.SaveTemplate(ref templateData);                    
 
                     //将数据库中的模版导出到本地 
-                    CreateLocalTemplate();
+                    if (isSuccess) CreateLocalTemplate();
                 }
                 finally
                 {
                      Cursor.Current = preCursor;                
                 }
 
-                // The local export above runs whether or not the save succeeded; this check only
-                // decides which message is shown.
+                // The local export above runs only when the save succeeded; this check decides
+                // which message is shown.
                 if (isSuccess)
                 {
                     if ("N" == mode)

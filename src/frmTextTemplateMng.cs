@@ -276,7 +276,11 @@ namespace DormeVan.WinSysMng
 			try
 			{
 				if (WebServicesLayer.SaveTextTemplate(dsTextTemplate))
+				{
+					// Saved edits are no longer pending, so closing does not send them again.
+					dsTextTemplate.AcceptChanges();
 					Helper.MsgInformation("Message.Save.OK");
+				}
 			}
 			catch(Exception ex)
 			{
@@ -295,15 +299,18 @@ namespace DormeVan.WinSysMng
 				if(UCTextTemplateID.Value!=null)
 				{				
 					// textTemplateID must be set before the two editors are filled, because their
-					// ValueChanged handlers use it to find the row to update.
+					// ValueChanged handlers use it to find the row to update. The editors show the
+					// working copy's row, so edits made before picking another template stay.
 					textTemplateID=UCTextTemplateID.SelectedRow.Cells["TextTemplateID"].Value.ToString();
-					UTEKeywordDesc.Text=UCTextTemplateID.SelectedRow.Cells["KeywordDesc"].Value.ToString();
-					UTETextTemplateDesc.Text=UCTextTemplateID.SelectedRow.Cells["TextTemplateDesc"].Value.ToString();
+					DataRow drText=dsTextTemplate.Tables["TextTemplate"].Select("TextTemplateID='" + textTemplateID.Replace("'", "''") + "'")[0];
+					UTEKeywordDesc.Text=drText["KeywordDesc"].ToString();
+					UTETextTemplateDesc.Text=drText["TextTemplateDesc"].ToString();
 				}
 				else
 				{					
 					// The ID is cleared before the editor texts are cleared, so the editor
-					// handlers take their "no template selected" branch.
+					// handlers take their "no template selected" branch, where empty text is not
+					// an edit.
 					textTemplateID=string.Empty;
 					UTEKeywordDesc.Text=string.Empty;
 					UTETextTemplateDesc.Text=string.Empty;
@@ -333,7 +340,7 @@ namespace DormeVan.WinSysMng
 					if(defrrsHead.Length==1)
 						defrrsHead[0]["KeywordDesc"]=UTEKeywordDesc.Text;
 				}
-				else
+				else if(UTEKeywordDesc.Text!=string.Empty)
 				{
 					// Typing before a template is chosen is rejected. The text is wiped and focus
 					// goes back to the combo.
@@ -362,7 +369,7 @@ namespace DormeVan.WinSysMng
 					if(defrrsHead.Length==1)
 						defrrsHead[0]["TextTemplateDesc"]=UTETextTemplateDesc.Text;
 				}
-				else
+				else if(UTETextTemplateDesc.Text!=string.Empty)
 				{
 					Helper.MsgInformation("请先选择模版!");
 					UTETextTemplateDesc.Text=string.Empty;
@@ -413,6 +420,8 @@ namespace DormeVan.WinSysMng
 			try
 			{
 				//Replace data from memoryDB.
+				// Edits not saved are dropped first, so the cache matches the server.
+				dsTextTemplate.RejectChanges();
 				frmMain.memoryDB.Tables.Remove("TextTemplate");
 				DataTable dtTextTemplate = dsTextTemplate.Tables["TextTemplate"].Copy();
 				frmMain.memoryDB.Tables.Add(dtTextTemplate);

@@ -49,6 +49,11 @@ namespace DormeVan.Tests
 			Ui.Run(delegate
 			{
 				frmAuthorizeMachines f = Ui.Show<frmAuthorizeMachines>();
+				// The list holds the recorded machines only: Insert adds none.
+				UltraGrid grid = Ui.Field<UltraGrid>(f, "UGList");
+				int machines = grid.Rows.Count;
+				Ui.Key(grid, Keys.Insert);
+				Assert.Equal(machines, grid.Rows.Count);
 				Authorize(f);
 				f.Close();
 				DataRow machine = WebServicesLayer.GetAuthorizedMachineByCondition("WHERE CPUProcessorId=@p0", Helper.GetMachineID()).Tables[0].Rows[0];

@@ -61,6 +61,7 @@ namespace DormeVan.Tests
 					Assert.Equal(new[] { "请输入分公司代码，如用SZ代表深圳分公司！", "保存成功,是否继续添加?" }, d.Messages.ToArray());
 				}
 				Assert.Equal("M", f.mode);
+				Assert.Single(frmMain.memoryDB.Tables["Branch"].Select("BranchID='GZ'"));
 				DataRow branch = WebServicesLayer.GetBranchByBranchID("GZ").Tables[0].Rows[0];
 				Assert.Equal("GZ", branch["AccountBranchID"]);
 				DataRow partner = WebServicesLayer.GetCoagentByBranchID("GZ").Tables[0].Rows[0];

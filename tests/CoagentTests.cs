@@ -113,6 +113,7 @@ namespace DormeVan.Tests
 					tabs.SelectedTab = tabs.Tabs["CreditInfo"];
 					Ui.Type(f, "UCPayCondition", "月结");
 					Assert.True(Ui.Field<Control>(f, "PNLPayCondition").Visible);
+					Ui.Type(f, "UCEIsAddFactory", true);
 					Ui.Click(f, "UBSave");
 					Assert.Equal(new[] { "请点击'检测'按钮检查系统是否存在该合作伙伴！", "恭喜！！该简称通过检测！", "请选择合作伙伴角色！", "请输入中文名称", "保存成功,是否继续添加?" }, d.Messages.ToArray());
 				}
@@ -120,6 +121,9 @@ namespace DormeVan.Tests
 				Assert.Equal(f.id, partner["CoagentID"]);
 				Assert.Equal(true, partner["IsCustomer"]);
 				Assert.Equal("PC0007", partner["PayConditionID"]);
+				// Saved again, the partner keeps the one factory added.
+				using (Dialogs d = new Dialogs()) Ui.Click(f, "UBSave");
+				Assert.Equal("新世纪贸易有限公司", WebServicesLayer.GetCoagentInfoByCoagentID(f.id).Tables["CoagentFactory"].Rows.Cast<DataRow>().Single()["FactoryName"]);
 				DataRow contact = WebServicesLayer.GetCoagentInfoByCoagentID(f.id).Tables["CoagentContact"].Rows[0];
 				Assert.Equal("周八", contact["ContactName"]);
 				Assert.NotEqual("", contact["CoagentContactID"].ToString());
@@ -127,6 +131,23 @@ namespace DormeVan.Tests
 				f.Close();
 				Assert.Single(frmMain.memoryDB.Tables["Coagent"].Select("CoagentShort='新世纪'"));
 				Assert.Equal("PC0007", Ui.Field<UltraCombo>(CheckOpens("新世纪"), "UCPayCondition").Value);
+			});
+		}
+
+		[Fact]
+		public void ListsTheSalespeopleInForceTodayUnderADayFirstCulture()
+		{
+			Ui.Run(delegate
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+				string sql = "INSERT INTO Operator (OperatorID, OperatorTypeID, OperatorName, IsSales, ExpTime) VALUES ('{0}', 'Employee', '{1}', 1, '{2:yyyy-MM-dd HH:mm:ss}')";
+				WebServicesLayer.ExecSqlCommand(string.Format(sql, "qian", "钱七", System.DateTime.Today));
+				WebServicesLayer.ExecSqlCommand(string.Format(sql, "sun", "孙八", System.DateTime.Today.AddDays(-1)));
+				frmMain.LoadMemoryDB();
+				Infragistics.Win.ValueList sales = Ui.Field<UltraGrid>(Open<frmCoagentMng>("N", ""), "UGCoagentSales").DisplayLayout.ValueLists["Operator"];
+				string[] names = sales.ValueListItems.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).ToArray();
+				Assert.Contains("钱七", names);
+				Assert.DoesNotContain("孙八", names);
 			});
 		}
 
@@ -148,8 +169,10 @@ namespace DormeVan.Tests
 		{
 			Ui.Run(delegate
 			{
+				WebServicesLayer.ExecSqlCommand("INSERT INTO SCustomer (SCustomerID, SCustomerName, SCustomerStatusID) VALUES ('3', '停业客户', 'Stop')");
 				frmCoagentMng f = Open<frmCoagentMng>("N", "");
 				Ui.Type(f, "UCEIsFromCustomer", true);
+				Assert.Equal(-1, Ui.Field<ComboBox>(f, "UCCustomer").FindStringExact("停业客户"));
 				Ui.Type(f, "UCCustomer", "新星家具厂");
 				Assert.Equal("新星家具", Ui.Field<UltraTextEditor>(f, "UTECoagentShort").Text);
 				Ui.Type(f, "UCEIsShipper", true);
@@ -213,6 +236,17 @@ namespace DormeVan.Tests
 				Ui.Type(f, "UTECoagentNameCN", "港快物流有限公司");
 				RenamesToATakenShortNameThenBackAndSaves(f, "华美玩具", "港快");
 				Assert.Equal("港快物流有限公司", Partner("港快")["CoagentNameCN"]);
+
+				// Saved with 继续添加, the customer is in the cache at once.
+				frmHKECoagentMng next = Open<frmHKECoagentMng>("N", "");
+				using (Dialogs d = new Dialogs().Reply(DialogResult.OK).Reply(DialogResult.Yes))
+				{
+					Ui.Type(next, "UTECoagentShort", "湾区");
+					Ui.Click(next, "UBCheck");
+					Ui.Type(next, "UTECoagentNameCN", "湾区快递");
+					Ui.Click(next, "UBSave");
+				}
+				Assert.Single(frmMain.memoryDB.Tables["Coagent"].Select("CoagentShort='湾区'"));
 			});
 		}
 	}

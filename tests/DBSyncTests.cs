@@ -76,6 +76,7 @@ namespace DormeVan.Tests
 				DataTable rates = ds.Tables["ExchangeRate"];
 				rates.Rows[0]["ExchangeRate"] = 7.3456m;
 				rates.Rows[0]["EffTime"] = new DateTime(2021, 2, 3);
+				rates.Rows[0]["ExpTime"] = DBNull.Value;
 				rates.Rows.Add("5", "HKD", 0.92m, new DateTime(2027, 1, 1, 8, 30, 0));
 				ds.WriteXml(xml, XmlWriteMode.WriteSchema);
 				using (Dialogs d = new Dialogs().On<Form>(delegate (Form open) { Ui.AnswerFileDialog(open, xml); })
@@ -86,6 +87,22 @@ namespace DormeVan.Tests
 				DataTable saved = WebServicesLayer.GetDataSetBySQLCmd("select ExchangeRateID, ExchangeRate, CAST(EffTime AS TEXT) AS EffTime from ExchangeRate where ExchangeRateID in ('1','5') order by ExchangeRateID").Tables[0];
 				Assert.Equal(new object[] { "1", 7.3456m, new DateTime(2021, 2, 3).ToString() }, saved.Rows[0].ItemArray);
 				Assert.Equal(new object[] { "5", 0.92m, new DateTime(2027, 1, 1, 8, 30, 0).ToString() }, saved.Rows[1].ItemArray);
+				Assert.Equal(DBNull.Value, WebServicesLayer.GetDataSetBySQLCmd("select ExpTime from ExchangeRate where ExchangeRateID='1'").Tables[0].Rows[0][0]);
+			});
+		}
+
+		[Fact]
+		public void CancellingTheOpenDialogImportsNothing()
+		{
+			Ui.Run(delegate
+			{
+				frmDBSync f = Ui.Show<frmDBSync>();
+				foreach (string button in new[] { "UBImport", "UBImportScheme" })
+					using (Dialogs d = new Dialogs().On<Form>(delegate (Form open) { open.DialogResult = DialogResult.Cancel; }))
+					{
+						Ui.Click(f, button);
+						Assert.Empty(d.Messages);
+					}
 			});
 		}
 
@@ -169,6 +186,27 @@ namespace DormeVan.Tests
 					Ui.Click(f, "UBExportTemplate");
 					Assert.Equal(new[] { "模板导出完成!" }, d.Messages.ToArray());
 				}
+
+				// A file of a template with no procedure imports as the template alone.
+				string edited = Path.Combine(Directory.CreateDirectory(folder + "2").FullName, "RPT02_应收账款.rpx.txt");
+				File.WriteAllText(edited, "<ActiveReportsLayout Version=\"2\"/>");
+				using (Dialogs d = new Dialogs().On<Form>(delegate (Form open) { Ui.AnswerFileDialog(open, edited); }))
+				{
+					Ui.Click(f, "UBImportTemplate");
+					Assert.Equal(new[] { "模版添加完成!" }, d.Messages.ToArray());
+				}
+				DataRow template = WebServicesLayer.GetTemplateByCondition("WHERE SecuObjID='RPT02'").Tables[0].Rows.Cast<DataRow>().Single();
+				Assert.Equal("<ActiveReportsLayout Version=\"2\"/>", System.Text.Encoding.UTF8.GetString((byte[])template["TemplateContent"]));
+
+				// More than twenty files at once.
+				string[] many = Enumerable.Range(1, 21).Select(i => Path.Combine(folder + "2", "T" + i + "_批量.rpx.txt")).ToArray();
+				foreach (string file in many) File.WriteAllText(file, "<ActiveReportsLayout/>");
+				using (Dialogs d = new Dialogs().On<Form>(delegate (Form open) { Ui.AnswerFileDialog(open, string.Join(" ", many.Select(m => "\"" + m + "\""))); }))
+				{
+					Ui.Click(f, "UBImportTemplate");
+					Assert.Equal(new[] { "模版添加完成!" }, d.Messages.ToArray());
+				}
+				Assert.Equal(21, WebServicesLayer.GetTemplateByCondition("WHERE TemplateDesc='批量.rpx'").Tables[0].Rows.Count);
 			});
 			Assert.Equal("<ActiveReportsLayout/>", File.ReadAllText(Path.Combine(folder, "RPT02_应收账款.rpx.txt")));
 		}

@@ -98,6 +98,21 @@ namespace DormeVan.Tests
 					Assert.Equal("修改已有的汇率回影响到以前的价格,是否继续?", d.Messages[0]);
 				}
 				Assert.Equal(6.95m, frmMain.memoryDB.Tables["ExchangeRate"].Select("ExchangeRateID='4'")[0]["ExchangeRate"]);
+
+				// A rate added and not yet saved is modified in place.
+				using (Dialogs d = new Dialogs().On<frmExchangeRateEnter>(delegate (frmExchangeRateEnter enter) { Enter(enter, "7.20", new DateTime(2027, 6, 1)); })
+					.Reply(DialogResult.Yes).On<frmExchangeRateEnter>(delegate (frmExchangeRateEnter enter)
+					{
+						Ui.Type(enter, "UNEExchangeRate", "7.22");
+						Ui.Click(enter, "UBAdd");
+					}))
+				{
+					Ui.Click(f, "UBAdd");
+					grid.ActiveRow = grid.Rows[grid.Rows.Count - 1];
+					Ui.Click(f, "UBModify");
+					Ui.Click(f, "UBSave");
+				}
+				Assert.Equal(7.22m, frmMain.memoryDB.Tables["ExchangeRate"].Select("MoneyTypeID='USD'", "EffTime DESC")[0]["ExchangeRate"]);
 			});
 		}
 	}

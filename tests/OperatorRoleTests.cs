@@ -68,6 +68,7 @@ namespace DormeVan.Tests
 					Ui.Click(f, "UBSave");
 					Assert.Equal(new[] { "用户名：admin 已经被使用，请选择其他编号", "保存成功,是否继续添加?" }, d.Messages.ToArray());
 				}
+				Assert.Single(frmMain.memoryDB.Tables["Operator"].Select("OperatorID='zhang'"));
 				// The next operator, saved with the default password shown.
 				AddClerk(f, "zhao", "赵六");
 				Assert.Null(frmMain.Login("zhao", "123"));
@@ -96,6 +97,18 @@ namespace DormeVan.Tests
 				}
 				Assert.Equal("0755-2222222", WebServicesLayer.GetOperatorByOperatorID("li").Tables[0].Rows[0]["Phone"]);
 				Assert.Null(frmMain.Login("li", "123"));
+
+				// With its one role deleted, the windows tab lists none and the operator is not saved.
+				using (Dialogs d = new Dialogs().Reply(DialogResult.Yes))
+				{
+					Ui.DeleteGridRow(Ui.Field<UltraGrid>(edit, "UGRole"), 0);
+					UltraTabControl tabs = Ui.Field<UltraTabControl>(edit, "UTCInfo");
+					tabs.SelectedTab = tabs.Tabs["DefaultWindow"];
+					Assert.Equal(0, Ui.Field<UltraGrid>(edit, "UGDefaultWindow").Rows.Count);
+					Ui.Click(edit, "UBSave");
+					Assert.Equal("请选择用户权限！", d.Messages.Last());
+				}
+				Assert.Single(WebServicesLayer.GetOperatorRoleByOperatorID("li").Tables[0].Rows);
 			});
 		}
 
@@ -131,6 +144,30 @@ namespace DormeVan.Tests
 				UltraTree tree2 = Ui.Field<UltraTree>(reopened, "UTMenu");
 				Assert.Equal(CheckState.Checked, Node(tree2, "MH05").CheckedState);
 				Assert.Equal(CheckState.Unchecked, Node(tree2, "MH06").CheckedState);
+
+				// A role no longer there is not saved.
+				using (Dialogs d = new Dialogs())
+				{
+					Ui.Click(Ui.Open<frmRoleMng2>("M", "GONE"), "UBSave");
+					Assert.Equal(new[] { "保存失败！" }, d.Messages.ToArray());
+				}
+			});
+		}
+
+		[Fact]
+		public void TheRightsTreeHangsEachScopeUnderItsOwnControlItemOrMenu()
+		{
+			Ui.Run(delegate
+			{
+				string sql = "INSERT INTO SecuObj (SecuObjID, SecuObjCatalogID, ParentID, SecuObjNameCN) VALUES ('{0}', '{1}', {2}, '{0}')";
+				foreach (string[] row in new[] { new[] { "MH41CI0101", "CtrlItem", "'MH41CI01'" }, new[] { "MH41CI0102", "CtrlItem", "'MH41CI01'" },
+					new[] { "MH41CI0101S1", "SecuString", "'范围'" }, new[] { "MH41CI0102S1", "SecuString", "'范围'" } })
+					WebServicesLayer.ExecSqlCommand(string.Format(sql, row[0], row[1], row[2]));
+				frmMain.LoadMemoryDB();
+				UltraTree tree = Ui.Field<UltraTree>(Ui.Open<frmRoleMng2>("N", ""), "UTMenu");
+				Assert.Equal("SecuStringMH41", Node(tree, "MH41SS01").Parent.Key);
+				foreach (string item in new[] { "MH41CI0101", "MH41CI0102" })
+					Assert.Equal(new[] { item + "S1" }, Node(tree, item + "S1").Parent.Nodes.Cast<UltraTreeNode>().Select(n => n.Key).ToArray());
 			});
 		}
 

@@ -31,6 +31,7 @@ namespace DormeVan.Tests
 				DataRow port = WebServicesLayer.GetPortByCondition("WHERE PortName='蛇口'").Tables[0].Rows[0];
 				Assert.Equal("CN", port["CountryID"]);
 				Assert.Equal(false, port["IsBase"]);
+				Assert.Single(frmMain.memoryDB.Tables["Port"].Select("PortName='蛇口'"));
 			});
 		}
 
@@ -50,7 +51,7 @@ namespace DormeVan.Tests
 		}
 
 		[Fact]
-		public void AddsAYardAndReloadsTheCache()
+		public void AddsAYardAndReloadsTheCacheWhenContinuing()
 		{
 			Ui.Run(delegate
 			{
@@ -60,7 +61,7 @@ namespace DormeVan.Tests
 					Ui.Type(f, "UTEStackName", "蛇口堆场");
 					Ui.Click(f, "UBSave");
 					Ui.Type(f, "UCBranch", "香港");
-					d.Reply(DialogResult.No);
+					d.Reply(DialogResult.Yes);
 					Ui.Click(f, "UBSave");
 					Assert.Equal(new[] { "请选择所属分公司!", "保存成功,是否继续添加?" }, d.Messages.ToArray());
 				}

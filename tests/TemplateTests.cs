@@ -70,5 +70,27 @@ namespace DormeVan.Tests
 				Assert.Equal("尊敬的[客户]：您的货物已于[日期]放行。", WebServicesLayer.GetDataSetBySQLCmd("SELECT TextTemplateDesc FROM TextTemplate WHERE TextTemplateID='2'").Tables[0].Rows[0][0]);
 			});
 		}
+
+		[Fact]
+		public void AnEditStaysWhilePickingTemplatesAndIsDroppedWhenNotSaved()
+		{
+			Ui.Run(delegate
+			{
+				frmTextTemplateMng f = Ui.Open<frmTextTemplateMng>("N", "");
+				Ui.Type(f, "UCTextTemplateID", "放货通知");
+				Ui.Type(f, "UTEKeywordDesc", "[客户],[日期]");
+				Ui.Type(f, "UCTextTemplateID", "到货通知");
+				Ui.Type(f, "UCTextTemplateID", "放货通知");
+				Assert.Equal("[客户],[日期]", Ui.Field<Control>(f, "UTEKeywordDesc").Text);
+				using (Dialogs d = new Dialogs())
+				{
+					Ui.Press(f, "UCTextTemplateID", Keys.Delete);
+					Assert.Equal("", Ui.Field<Control>(f, "UTEKeywordDesc").Text);
+					Assert.Empty(d.Messages);
+				}
+				using (Dialogs d = new Dialogs().Reply(DialogResult.No)) f.Close();
+				Assert.Equal("[客户]", frmMain.memoryDB.Tables["TextTemplate"].Select("TextTemplateID='2'")[0]["KeywordDesc"]);
+			});
+		}
 	}
 }

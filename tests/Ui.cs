@@ -122,7 +122,8 @@ namespace DormeVan.Tests
 			grid.EndEdit();
 		}
 
-		static void Key(DataGridView grid, Keys key)
+		/// <summary>Presses the key in the grid.</summary>
+		public static void Key(DataGridView grid, Keys key)
 		{
 			typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(key) });
 		}

@@ -336,14 +336,14 @@ namespace DormeVan.WinMain
 				if(WebServicesLayer.SaveExchangeRate(dsExchangeRate))
 				{
 					//从新WebService取汇率表，同时更新内存数据库.
-					frmMain.memoryDB.Tables.Remove("ExchangeRate");
-					// The old table is removed first because a DataSet cannot hold two tables with
-					// the same name. " WHERE 1 = 1 " reloads the rates of every currency, not just
-					// the selected one.
+					// " WHERE 1 = 1 " reloads the rates of every currency, not just the selected
+					// one. The old table is removed only once they are read, because a DataSet
+					// cannot hold two tables with the same name.
 					DataSet dsTemp = WebServicesLayer.GetExchangeRateByCondition(" WHERE 1 = 1 ");
 					// Copy is needed because a DataTable can belong to only one DataSet, and this
 					// one still belongs to dsTemp.
 					DataTable dt = dsTemp.Tables["ExchangeRate"].Copy();
+					frmMain.memoryDB.Tables.Remove("ExchangeRate");
 					frmMain.memoryDB.Tables.Add( dt );
 
 					Helper.MsgInformation("汇率保存成功!");
@@ -432,9 +432,9 @@ namespace DormeVan.WinMain
 
 					if(DialogResult.Yes == ExchangeRateFrm.ShowDialog())
 					{
-						// The id came from the grid's active row, and the grid is bound to this
-						// same table, so Select finds that row.
-						DataRow[] drResult = dsExchangeRate.Tables[0].Select("ExchangeRateID='" + ExchangeRateFrm.id + "'");
+						// The grid is bound to this same table, so the active row's own DataRow is the
+						// one to change, a new rate not yet saved (with no ExchangeRateID) too.
+						DataRow[] drResult = { ((DataRowView)UGExchangeRate.ActiveRow.ListObject).Row };
 						drResult[0]["ExchangeRate"] = ExchangeRateFrm.ExchangeRate;
 						drResult[0]["UpdateID"] = frmMain.operatorID;
 						drResult[0]["UpdateTime"] = Helper.GetSysTime();
