@@ -870,7 +870,6 @@ namespace DormeVan.WinSysMng
 				if(!WebServicesLayer.SaveTemplate(ref ds))
 					Helper.MsgInformation(tmp+"模版添加失败!");
 				#endregion
-				fs.Close();
 			}
 			Helper.MsgInformation("模版添加完成!");	
 		}

@@ -580,7 +580,6 @@ namespace DormeVan.WinSysMng
 							Helper.MsgInformation(fileName+"模版添加失败!");
 							return;
 						}
-					fs.Close();
 				}
 				Helper.MsgInformation("模版添加完成!");
 			}
