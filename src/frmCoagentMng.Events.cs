@@ -405,7 +405,7 @@ namespace DormeVan.WinSysMng
 				//先检查该简称、中文名称、英文名称是否存在
 				if(Helper.IsEmpty(this.UTECoagentShort,"请输入公司简称"))
 					return;
-				string Checktext = this.UTECoagentShort.Text.ToString().Replace("'", "''"); 
+				string Checktext = this.UTECoagentShort.Text.Replace("'", "''"); 
 				string condition = string.Empty;
 				condition = "WHERE CoagentShort Like '%" + Checktext + "%'";
 				condition += " OR CoagentNameCN Like '%" + Checktext + "%'";

@@ -1167,22 +1167,22 @@ namespace DormeVan.WinSysMng
 			{     				
 				//Country
 				if (UGCodeTable.DisplayLayout.Bands[0].Columns.Contains("CountryID"))
-					UGCodeTable.DisplayLayout.Bands[0].Columns["CountryID"].ValueList = UGCodeTable.DisplayLayout.ValueLists["Country"] as IValueList;
+					UGCodeTable.DisplayLayout.Bands[0].Columns["CountryID"].ValueList = UGCodeTable.DisplayLayout.ValueLists["Country"];
 				if (UGCodeTable.DisplayLayout.Bands[0].Columns.Contains("RegionID"))
-				UGCodeTable.DisplayLayout.Bands[0].Columns["RegionID"].ValueList = UGCodeTable.DisplayLayout.ValueLists["Region"] as IValueList;
+				UGCodeTable.DisplayLayout.Bands[0].Columns["RegionID"].ValueList = UGCodeTable.DisplayLayout.ValueLists["Region"];
 				if (UGCodeTable.DisplayLayout.Bands[0].Columns.Contains("LineID"))
-					UGCodeTable.DisplayLayout.Bands[0].Columns["LineID"].ValueList = UGCodeTable.DisplayLayout.ValueLists["Line"] as IValueList;
+					UGCodeTable.DisplayLayout.Bands[0].Columns["LineID"].ValueList = UGCodeTable.DisplayLayout.ValueLists["Line"];
 				if (UGCodeTable.DisplayLayout.Bands[0].Columns.Contains("RegionID1"))
-					UGCodeTable.DisplayLayout.Bands[0].Columns["RegionID1"].ValueList = UGCodeTable.DisplayLayout.ValueLists["Region"] as IValueList;
+					UGCodeTable.DisplayLayout.Bands[0].Columns["RegionID1"].ValueList = UGCodeTable.DisplayLayout.ValueLists["Region"];
 				if (UGCodeTable.DisplayLayout.Bands[0].Columns.Contains("RegionID2"))
-					UGCodeTable.DisplayLayout.Bands[0].Columns["RegionID2"].ValueList = UGCodeTable.DisplayLayout.ValueLists["Region"] as IValueList;
+					UGCodeTable.DisplayLayout.Bands[0].Columns["RegionID2"].ValueList = UGCodeTable.DisplayLayout.ValueLists["Region"];
 				if (UGCodeTable.DisplayLayout.Bands[0].Columns.Contains("BranchID"))
-					UGCodeTable.DisplayLayout.Bands[0].Columns["BranchID"].ValueList = UGCodeTable.DisplayLayout.ValueLists["Branch"] as IValueList;
+					UGCodeTable.DisplayLayout.Bands[0].Columns["BranchID"].ValueList = UGCodeTable.DisplayLayout.ValueLists["Branch"];
 				//报关类型
 				if(UGCodeTable.DisplayLayout.Bands[0].Columns.Exists("CFeeTypeID"))
-					UGCodeTable.DisplayLayout.Bands[0].Columns["CFeeTypeID"].ValueList = UGCodeTable.DisplayLayout.ValueLists["CFeeType"] as IValueList;
+					UGCodeTable.DisplayLayout.Bands[0].Columns["CFeeTypeID"].ValueList = UGCodeTable.DisplayLayout.ValueLists["CFeeType"];
 				if (UGCodeTable.DisplayLayout.Bands[0].Columns.Exists("CJobTypeID"))
-					UGCodeTable.DisplayLayout.Bands[0].Columns["CJobTypeID"].ValueList = UGCodeTable.DisplayLayout.ValueLists["CJobType"] as IValueList;
+					UGCodeTable.DisplayLayout.Bands[0].Columns["CJobTypeID"].ValueList = UGCodeTable.DisplayLayout.ValueLists["CJobType"];
 			}		
 			catch (Exception exp) 
 			{
@@ -1200,23 +1200,23 @@ namespace DormeVan.WinSysMng
 			try
 			{
 				if (e.Layout.Bands[0].Columns.Contains("CountryID"))
-					e.Layout.Bands[0].Columns["CountryID"].ValueList = e.Layout.ValueLists["Country"] as IValueList;
+					e.Layout.Bands[0].Columns["CountryID"].ValueList = e.Layout.ValueLists["Country"];
 				if (e.Layout.Bands[0].Columns.Contains("RegionID"))
-					e.Layout.Bands[0].Columns["RegionID"].ValueList = e.Layout.ValueLists["Region"] as IValueList;
+					e.Layout.Bands[0].Columns["RegionID"].ValueList = e.Layout.ValueLists["Region"];
 				if (e.Layout.Bands[0].Columns.Contains("LineID"))
-					e.Layout.Bands[0].Columns["LineID"].ValueList = e.Layout.ValueLists["Line"] as IValueList;
+					e.Layout.Bands[0].Columns["LineID"].ValueList = e.Layout.ValueLists["Line"];
 				if (e.Layout.Bands[0].Columns.Contains("RegionID1"))
-					e.Layout.Bands[0].Columns["RegionID1"].ValueList = e.Layout.ValueLists["Region"] as IValueList;
+					e.Layout.Bands[0].Columns["RegionID1"].ValueList = e.Layout.ValueLists["Region"];
 				if (e.Layout.Bands[0].Columns.Contains("RegionID2"))
-					e.Layout.Bands[0].Columns["RegionID2"].ValueList = e.Layout.ValueLists["Region"] as IValueList;
+					e.Layout.Bands[0].Columns["RegionID2"].ValueList = e.Layout.ValueLists["Region"];
 				if (e.Layout.Bands[0].Columns.Contains("BranchID"))
-					e.Layout.Bands[0].Columns["BranchID"].ValueList = e.Layout.ValueLists["Branch"] as IValueList;
+					e.Layout.Bands[0].Columns["BranchID"].ValueList = e.Layout.ValueLists["Branch"];
 				//报关类型
 				if (e.Layout.Bands[0].Columns.Contains("CJobTypeID"))
-					e.Layout.Bands[0].Columns["CJobTypeID"].ValueList = e.Layout.ValueLists["CJobType"] as IValueList;
+					e.Layout.Bands[0].Columns["CJobTypeID"].ValueList = e.Layout.ValueLists["CJobType"];
 				//报关费用
 				if(e.Layout.Bands[0].Columns.Contains("CFeeTypeID"))
-					e.Layout.Bands[0].Columns["CFeeTypeID"].ValueList = e.Layout.ValueLists["CFeeType"] as IValueList;		
+					e.Layout.Bands[0].Columns["CFeeTypeID"].ValueList = e.Layout.ValueLists["CFeeType"];		
 			}		
 			catch (Exception exp) 
 			{

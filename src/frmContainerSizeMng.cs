@@ -388,7 +388,7 @@ namespace DormeVan.WinSysMng
         {
             // A cleared editor holds DBNull; resetting it to 0 keeps UBSave_Click's ToString test
             // and the later save from seeing a null T-count.
-            if ((object)UNET.Value == (object)DBNull.Value)
+            if (UNET.Value == DBNull.Value)
             {
                 UNET.Value = 0;
             }

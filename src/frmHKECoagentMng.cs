@@ -1267,7 +1267,7 @@ namespace DormeVan.WinSysMng
             try
             {
                 if (Helper.IsEmpty(UTECoagentShort, "请输入公司简称")) return;
-                string coagentShort = this.UTECoagentShort.Text.ToString().Replace("'", "''");
+                string coagentShort = this.UTECoagentShort.Text.Replace("'", "''");
                 string condition = string.Empty;
                 condition = "WHERE CoagentShort Like '%" + coagentShort + "%'";
                 condition = condition + " OR CoagentNameCN Like '%" + coagentShort + "%'";

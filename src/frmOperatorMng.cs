@@ -1283,7 +1283,7 @@ namespace DormeVan.WinSysMng
 
                 //验证有效性
                 if (Helper.IsEmpty(this.UTEOperatorID, "请输入用户名！")
-            || Helper.IsEmpty((Infragistics.Win.UltraWinGrid.UltraCombo)this.UCOperatorType, "请选择用户类型！")
+            || Helper.IsEmpty(this.UCOperatorType, "请选择用户类型！")
             || Helper.IsEmpty(this.UDTEEffTime, "请选择生效时间！")
             || Helper.IsEmpty(this.UDTEExpTime, "请选择失效时间！")
             || Helper.IsEmpty(this.UTEPhone, "请填写用户电话!")
@@ -1297,12 +1297,12 @@ namespace DormeVan.WinSysMng
                 // partner company nor a branch checked.
                 if (this.UCOperatorType.Value.ToString() == "Agent")
                 {
-                    if (Helper.IsEmpty((Infragistics.Win.UltraWinGrid.UltraCombo)this.UCCoagent, "请选择相关单位！"))
+                    if (Helper.IsEmpty(this.UCCoagent, "请选择相关单位！"))
                         return;
                 }
                 else if (this.UCOperatorType.Value.ToString() == "Employee")
                 {
-                    if (Helper.IsEmpty((Infragistics.Win.UltraWinGrid.UltraCombo)this.UCBranch, "请选择分公司！"))
+                    if (Helper.IsEmpty(this.UCBranch, "请选择分公司！"))
                         return;
                 }
 
