@@ -1000,9 +1000,7 @@ namespace DormeVan.WinSysMng
 
 		private bool IsModify()
 		{
-			bool flag = dsCodeTable.HasChanges();
-			
-			return flag;
+			return dsCodeTable.HasChanges();
 		}
 
 		#region 保存
@@ -1021,10 +1019,10 @@ namespace DormeVan.WinSysMng
 				{
 					// The dispatch uses the name of the bound copy, not tableName. A renamed copy
 					// reads "CodeTable" here.
-					string strtmp = dsCodeTable.Tables[0].TableName.ToString();
+					string boundTableName = dsCodeTable.Tables[0].TableName;
 					bool flag = false;						
 
-					switch(strtmp)
+					switch(boundTableName)
 					{
 						case "CodeTable":
 					

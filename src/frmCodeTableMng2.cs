@@ -267,12 +267,9 @@ namespace DormeVan.WinSysMng
                         }
                         else
                         {
-                            Infragistics.Win.UltraWinGrid.UltraGridColumn column;
-
                             #region 设置相关列
-                            foreach (Infragistics.Win.UltraWinGrid.UltraGridColumn column_loopVariable in UGCodeTable.DisplayLayout.Bands[0].Columns)
+                            foreach (Infragistics.Win.UltraWinGrid.UltraGridColumn column in UGCodeTable.DisplayLayout.Bands[0].Columns)
                             {
-                                column = column_loopVariable;
                                 string columnKey = column.Key;
                                 System.Data.DataRow[] rows = dsCodeTableMngDetail.Tables[0].Select(string.Format("ColumnKey='{0}' AND CodeTableMngID='{1}'", columnKey, selectedItemKey));
                                 if (rows.Length > 0)

@@ -1343,8 +1343,7 @@ namespace DormeVan.WinSysMng
                         // The default password is whatever text this label shows, so changing the
                         // label's text changes the initial password of every new user saved
                         // without one set.
-                        string passwd_sess = ULDefaultPasswd.Text;
-                        passwd = Helper.HashString(salt + passwd_sess);
+                        passwd = Helper.HashString(salt + ULDefaultPasswd.Text);
                     }
 
                     // Row 0 is the only row. In new mode it comes from cm.AddNew, and in modify

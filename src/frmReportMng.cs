@@ -373,8 +373,7 @@ namespace DormeVan.WinSysMng
 					fileName=fileName.Replace("\t","");
 					fileName=fileName.Replace("<","(");
 					fileName=fileName.Replace(">",")");
-					DataSet dsTemplate=new DataSet();
-					dsTemplate=WebServicesLayer.GetTemplateByTemplateID(GHelper.GetDBString(dr["TemplateID"]));//单个模版
+					DataSet dsTemplate=WebServicesLayer.GetTemplateByTemplateID(GHelper.GetDBString(dr["TemplateID"]));//单个模版
 					DataRow drTemplate=dsTemplate.Tables["Template"].Rows[0];
 					string drSecuObjParent= "";
 					string SecuObjID =GHelper.GetDBString(dr["SecuObjID"]);

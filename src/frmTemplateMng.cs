@@ -371,8 +371,6 @@ namespace DormeVan.WinSysMng
                 DTemplate.SaveReport(tmpRpxFile);                   //保存到临时文件
                 byte [] templateContent = Helper.ZipFileToByte(tmpRpxFile);     //把模版压缩为字节数组，存到数据集，以便保存到数据库                
 
-                object objtemplateContent = templateContent;       
-
                 //在增加模式下,在数据集中新增一行
                 if ("N" == mode)
                 {
@@ -382,7 +380,7 @@ namespace DormeVan.WinSysMng
                     dataRow["TemplateTypeID"] = templateTypeID;                    
                     dataRow["IsDefault"] = isDefault;
                     dataRow["TemplateDesc"] = templateDesc;
-                    dataRow["TemplateContent"] = objtemplateContent;
+                    dataRow["TemplateContent"] = templateContent;
 
                     dataTable.Rows.Add(dataRow);
                 }
@@ -395,7 +393,7 @@ namespace DormeVan.WinSysMng
                     dataRow["TemplateTypeID"] =templateTypeID;                    
                     dataRow["IsDefault"] = isDefault;
                     dataRow["TemplateDesc"] = templateDesc;
-                    dataRow["TemplateContent"] =  objtemplateContent;
+                    dataRow["TemplateContent"] =  templateContent;
                 }
 
                 //更新到数据库

@@ -434,10 +434,10 @@ namespace DormeVan.WinMain
 					{
 						// The grid is bound to this same table, so the active row's own DataRow is the
 						// one to change, a new rate not yet saved (with no ExchangeRateID) too.
-						DataRow[] drResult = { ((DataRowView)UGExchangeRate.ActiveRow.ListObject).Row };
-						drResult[0]["ExchangeRate"] = ExchangeRateFrm.ExchangeRate;
-						drResult[0]["UpdateID"] = frmMain.operatorID;
-						drResult[0]["UpdateTime"] = Helper.GetSysTime();
+						DataRow drResult = ((DataRowView)UGExchangeRate.ActiveRow.ListObject).Row;
+						drResult["ExchangeRate"] = ExchangeRateFrm.ExchangeRate;
+						drResult["UpdateID"] = frmMain.operatorID;
+						drResult["UpdateTime"] = Helper.GetSysTime();
 						LoadUGExchangeRate();
 					}				
 				}
