@@ -186,9 +186,9 @@ namespace DormeVan.WinSysMng
             // Each value list stores the ID and displays the Chinese description, so the grid cell
             // keeps the ID while the user sees the name.
             ValueListsCollection list = this.UGBankAccount.DisplayLayout.ValueLists;
-            ValueList ITvl = list.Add("MoneyType");
+            ValueList vlMoneyType = list.Add("MoneyType");
             foreach(DataRow dr in frmMain.memoryDB.Tables["MoneyType"].Rows)
-                ITvl.ValueListItems.Add(dr["MoneyTypeID"].ToString(), dr["MoneyTypeDefCN"].ToString());	
+                vlMoneyType.ValueListItems.Add(dr["MoneyTypeID"].ToString(), dr["MoneyTypeDefCN"].ToString());	
         }
 
         private void InitUGFactory()
@@ -201,7 +201,7 @@ namespace DormeVan.WinSysMng
             Helper.InitUltraGridWithEdit(this.UGCoagentSales,"业务员");
 
             ValueListsCollection list = this.UGCoagentSales.DisplayLayout.ValueLists;
-            ValueList ITvl = list.Add("Operator");
+            ValueList vlOperator = list.Add("Operator");
 
             // The salesperson list is built from the in-memory Operator table, not fetched from
             // the server.
@@ -216,7 +216,7 @@ namespace DormeVan.WinSysMng
             dv.Sort = "OperatorName";            
             foreach (DataRowView drv in dv)
             {
-                ITvl.ValueListItems.Add(drv["OperatorID"].ToString(), drv["OperatorName"].ToString());						
+                vlOperator.ValueListItems.Add(drv["OperatorID"].ToString(), drv["OperatorName"].ToString());						
             }  
         }
 
@@ -230,9 +230,9 @@ namespace DormeVan.WinSysMng
 			Helper.InitUltraGridWithEdit(this.UGPort, "负责港口列表");
 
 			ValueListsCollection list = this.UGPort.DisplayLayout.ValueLists;
-			ValueList ITvl = list.Add("Port");
+			ValueList vlPort = list.Add("Port");
 			foreach(DataRow dr in frmMain.memoryDB.Tables["Port"].Rows)
-				ITvl.ValueListItems.Add(dr["PortID"].ToString(), dr["PortName"].ToString());
+				vlPort.ValueListItems.Add(dr["PortID"].ToString(), dr["PortName"].ToString());
 		}        
 
         private void InitUGInterface()

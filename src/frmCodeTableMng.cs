@@ -401,24 +401,24 @@ namespace DormeVan.WinSysMng
 				// up the results of earlier saves.
 				DormeVan.WinMain.Helper.InitUltraGridWithEdit(UGCodeTable,"代码列表");
 
-				ValueListsCollection valueListChargeTerms = this.UGCodeTable.DisplayLayout.ValueLists;
-				ValueList ValueListRegion = valueListChargeTerms.Add("Country");
+				ValueListsCollection valueLists = this.UGCodeTable.DisplayLayout.ValueLists;
+				ValueList ValueListCountry = valueLists.Add("Country");
 
 				foreach (DataRow r in frmMain.memoryDB.Tables["Country"].Rows)
 				{
 					// The stored value is the ID as a string and the displayed text is DefCN. A
 					// row with the same ID added twice gives two entries with the same value.
-					ValueListRegion.ValueListItems.Add(r["ID"].ToString(),r["DefCN"].ToString());
-				}
-
-				ValueList ValueListCountry = valueListChargeTerms.Add("Region");
-
-				foreach (DataRow r in frmMain.memoryDB.Tables["Region"].Rows)
-				{
 					ValueListCountry.ValueListItems.Add(r["ID"].ToString(),r["DefCN"].ToString());
 				}
 
-				ValueList ValueListLine = valueListChargeTerms.Add("Line");
+				ValueList ValueListRegion = valueLists.Add("Region");
+
+				foreach (DataRow r in frmMain.memoryDB.Tables["Region"].Rows)
+				{
+					ValueListRegion.ValueListItems.Add(r["ID"].ToString(),r["DefCN"].ToString());
+				}
+
+				ValueList ValueListLine = valueLists.Add("Line");
 
 				foreach (DataRow r in frmMain.memoryDB.Tables["Line"].Rows)
 				{
@@ -426,7 +426,7 @@ namespace DormeVan.WinSysMng
 				}
 				
 				//公司列表
-				ValueList ValueListBranch = valueListChargeTerms.Add("Branch");
+				ValueList ValueListBranch = valueLists.Add("Branch");
 				foreach (DataRow r in frmMain.memoryDB.Tables["Branch"].Rows)
 				{
 					// The Branch list takes its value from BranchID and its text from BranchShort,
@@ -435,7 +435,7 @@ namespace DormeVan.WinSysMng
 				}
 			
 
-				ValueList ValueListJobType = valueListChargeTerms.Add("CJobType");
+				ValueList ValueListJobType = valueLists.Add("CJobType");
 
 				foreach (DataRow r in frmMain.memoryDB.Tables["CJobType"].Rows)
 				{
@@ -443,7 +443,7 @@ namespace DormeVan.WinSysMng
 				}
 
 				//FeeType
-				ValueList ValueListCFeeType = valueListChargeTerms.Add("CFeeType");
+				ValueList ValueListCFeeType = valueLists.Add("CFeeType");
 
 				foreach (DataRow r in frmMain.memoryDB.Tables["CFeeType"].Rows)
 				{
@@ -453,14 +453,14 @@ namespace DormeVan.WinSysMng
 				}
 
 				//FeeType
-				ValueList ValueListTFeeType = valueListChargeTerms.Add("TFeeType");
+				ValueList ValueListTFeeType = valueLists.Add("TFeeType");
 
 				foreach (DataRow r in frmMain.memoryDB.Tables["TFeeType"].Rows)
 				{
 					ValueListTFeeType.ValueListItems.Add(r["ID"].ToString(),r["DefCN"].ToString());
 				}
 
-				ValueList ValueListTRegion = valueListChargeTerms.Add("TRegion");
+				ValueList ValueListTRegion = valueLists.Add("TRegion");
 
 				foreach (DataRow r in frmMain.memoryDB.Tables["TRegion"].Rows)
 				{
@@ -536,11 +536,11 @@ namespace DormeVan.WinSysMng
 
 					if ("FTFeeType" == e.Item.Key)
 					{
-						DataTable dtTFeeType = frmMain.memoryDB.Tables["FTFeeType"].Copy();
-						dtTFeeType.TableName = "CodeTable";
+						DataTable dtFTFeeType = frmMain.memoryDB.Tables["FTFeeType"].Copy();
+						dtFTFeeType.TableName = "CodeTable";
 						tableName = "FTFeeType";
 						dsCodeTable = new DataSet();
-						dsCodeTable.Tables.Add(dtTFeeType);
+						dsCodeTable.Tables.Add(dtFTFeeType);
 
 						this.UGCodeTable.Text = "外贸费用类型";
 

@@ -383,10 +383,10 @@ namespace DormeVan.WinSysMng
 					//获取因套用模板影响的触发器和存储过程NAME
 					DataSet dsname=WebServicesLayer.GetDataSetBySQLCmd("select name from sysobjects where name ='"+drSecuObjParent.Replace("'","''")+"' order by name" );								
 				    string fileName0=GHelper.GetDBString(drTemplate["SecuObjID"])+"_"+GHelper.GetDBString(drTemplate["TemplateDesc"]);
-                    byte[] tempstr=(byte[])drTemplate["TemplateContent"];
+                    byte[] templateContent=(byte[])drTemplate["TemplateContent"];
 					System.IO.FileStream fs=new System.IO.FileStream(fileName,System.IO.FileMode.Create);
 					System.IO.BinaryWriter w=new System.IO.BinaryWriter(fs); 
-					w.Write(tempstr);
+					w.Write(templateContent);
 					w.Close();
 					fs.Close();
 					using (System.IO.StreamWriter sw = System.IO.File.AppendText(fileName))
@@ -402,7 +402,7 @@ namespace DormeVan.WinSysMng
 									"drop procedure {0}\r\nGO",name);											
 								sw.WriteLine("");
 								sw.WriteLine("WUXIANGNUM");
-								sw.WriteLine(tempstr.Length.ToString());
+								sw.WriteLine(templateContent.Length.ToString());
 								sw.WriteLine("");
 								sw.WriteLine("WUXIANGDROP");
 								sw.WriteLine(drop);
@@ -421,22 +421,22 @@ namespace DormeVan.WinSysMng
 							{
 								//处理字符串的单引号
 
-								string SecuObjNameCHT,SecuObjNameENG,SecuObjNameBig,SecuObjDescCHT,UsedStr;
-								string SecuObjKey=GHelper.GetDBString(dr0["Attribute1"]);
-								SecuObjKey=SecuObjKey.Replace("'","''");
+								string SecuObjNameCN,SecuObjNameENG,SecuObjNameBig,SecuObjDesc,UsedStr;
+								string SecuObjAttribute1=GHelper.GetDBString(dr0["Attribute1"]);
+								SecuObjAttribute1=SecuObjAttribute1.Replace("'","''");
 								string SecuObjSetupSql=GHelper.GetDBString(dr0["Attribute2"]);
 								SecuObjSetupSql=SecuObjSetupSql.Replace("'","''");
-								SecuObjNameCHT=GHelper.GetDBString(dr0["SecuObjNameCN"]).Replace("'","''");
+								SecuObjNameCN=GHelper.GetDBString(dr0["SecuObjNameCN"]).Replace("'","''");
 								SecuObjNameENG=GHelper.GetDBString(dr0["SecuObjNameEN"]).Replace("'","''");
 								SecuObjNameBig=GHelper.GetDBString(dr0["SecuObjNameBIG"]).Replace("'","''");
-								SecuObjDescCHT=GHelper.GetDBString(dr0["SecuObjDesc"]).Replace("'","''");
+								SecuObjDesc=GHelper.GetDBString(dr0["SecuObjDesc"]).Replace("'","''");
 								UsedStr="";
 								if(GHelper.GetDBBool(dr0["IsUsed"]))
 									UsedStr="1";
 								else
 									UsedStr="0";
 								string inSertSecuObj="INSERT INTO Secuobj values('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}','{13}','{14}','{15}','{16}','{17}','{18}','{19}','{20}','{21}','{22}','{23}')";
-								string inSertInitSecuObj=string.Format(inSertSecuObj,dr0["SecuObjID"],dr0["BusiTypeID"],dr0["SecuObjCatalogID"],dr0["SecuObjType"],dr0["ParentID"],dr0["SecuObjKey"],SecuObjNameCHT,UsedStr,SecuObjNameENG,SecuObjNameBig,SecuObjDescCHT,SecuObjKey,SecuObjSetupSql,dr0["Attribute3"],dr0["Attribute4"],dr0["Attribute5"],dr0["IsFirstInGroupOfToolBar"],dr0["IsFirstInGroup"],dr0["IsInToolBar"],dr0["ShortCut"],dr0["DllName"],dr0["ModuleName"],dr0["SN"],dr0["Memo"]);
+								string inSertInitSecuObj=string.Format(inSertSecuObj,dr0["SecuObjID"],dr0["BusiTypeID"],dr0["SecuObjCatalogID"],dr0["SecuObjType"],dr0["ParentID"],dr0["SecuObjKey"],SecuObjNameCN,UsedStr,SecuObjNameENG,SecuObjNameBig,SecuObjDesc,SecuObjAttribute1,SecuObjSetupSql,dr0["Attribute3"],dr0["Attribute4"],dr0["Attribute5"],dr0["IsFirstInGroupOfToolBar"],dr0["IsFirstInGroup"],dr0["IsInToolBar"],dr0["ShortCut"],dr0["DllName"],dr0["ModuleName"],dr0["SN"],dr0["Memo"]);
 								sw.WriteLine(inSertInitSecuObj);
 							}
 						}

@@ -570,14 +570,14 @@ namespace DormeVan.WinSysMng
 				if(Helper.IsEmpty(UCBranch,Helper.GetResString("frmCRMMng.UCPrincipal.Empty"))) return;
 				if(WebServicesLayer.SaveStack(dsStack))
 				{
-					DataSet dsCRM = WebServicesLayer.GetStackByCondition("WHERE 1=1");
+					DataSet dsAllStacks = WebServicesLayer.GetStackByCondition("WHERE 1=1");
 					// The cached yard list is swapped for a fresh server copy after every save. The
 					// old "Stack" table must go before the new one is added, because table names in
 					// a DataSet must be unique.
 					frmMain.memoryDB.Tables.Remove("Stack");
 					// Copy is needed because a DataTable can belong to only one DataSet, and this
-					// one still belongs to dsCRM.
-					DataTable myDT = dsCRM.Tables["Stack"].Copy();
+					// one still belongs to dsAllStacks.
+					DataTable myDT = dsAllStacks.Tables["Stack"].Copy();
 					frmMain.memoryDB.Tables.Add(myDT);
 
 					// In new mode, if the user chooses to add another yard, the form resets to a
