@@ -539,10 +539,10 @@ namespace DormeVan.WinSysMng
 		private DataSet GetSchemeFromDB()
 		{
 			DataSet retDs=BuildSchemeDataSet();
-			DataSet stmpDs=GetTables();
-			foreach(DataRow stmpDr in stmpDs.Tables[0].Rows)
+			DataSet dsTables=GetTables();
+			foreach(DataRow drTable in dsTables.Tables[0].Rows)
 			{
-				string tableName=GHelper.GetDBString(stmpDr["name"]);
+				string tableName=GHelper.GetDBString(drTable["name"]);
 				DataRow drSchemeTable=retDs.Tables["DataTables"].NewRow();
 				// The row is added to the table before its fields are filled, and SetTablePK then
 				// writes into it through the reference.

@@ -492,7 +492,7 @@ namespace DormeVan.WinSysMng
                 object objCtrl;
                 // The array is sized from the selection count taken once; the loop rereads Count,
                 // so it assumes the selection does not change while it is copied.
-                object[] bName = new object[sc];
+                object[] selectedObjects = new object[sc];
                 try
                 {
                     // Every selected control is handed to the property grid so several can be
@@ -500,10 +500,10 @@ namespace DormeVan.WinSysMng
                     for (i = 0;i< DTemplate.Selection.Count;i++)
                     {
                         objCtrl = DTemplate.Selection[i];
-                        bName.SetValue(objCtrl,i);
+                        selectedObjects.SetValue(objCtrl,i);
                     }
 
-                    PGTemplate.SelectedObjects = bName;
+                    PGTemplate.SelectedObjects = selectedObjects;
                 }
                 //PropertyGrid 在FX1.1中可能会出异常，所以需要进行异常处理
                 catch (Exception e)

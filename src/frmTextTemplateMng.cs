@@ -334,11 +334,11 @@ namespace DormeVan.WinSysMng
 				{
 					// Single quotes are doubled so an ID that contains an apostrophe does not
 					// break the Select filter expression.
-					DataRow[] defrrsHead = dsTextTemplate.Tables["TextTemplate"].Select("TextTemplateID='" + textTemplateID.Replace("'", "''") + "'");
+					DataRow[] foundRows = dsTextTemplate.Tables["TextTemplate"].Select("TextTemplateID='" + textTemplateID.Replace("'", "''") + "'");
 					// The row is updated only when exactly one row matches. If no row or several
 					// rows match, the edit is not written.
-					if(defrrsHead.Length==1)
-						defrrsHead[0]["KeywordDesc"]=UTEKeywordDesc.Text;
+					if(foundRows.Length==1)
+						foundRows[0]["KeywordDesc"]=UTEKeywordDesc.Text;
 				}
 				else if(UTEKeywordDesc.Text!=string.Empty)
 				{
@@ -365,9 +365,9 @@ namespace DormeVan.WinSysMng
 			{				
 				if(textTemplateID!=string.Empty)
 				{
-					DataRow[] defrrsHead = dsTextTemplate.Tables["TextTemplate"].Select("TextTemplateID='" + textTemplateID.Replace("'", "''") + "'");
-					if(defrrsHead.Length==1)
-						defrrsHead[0]["TextTemplateDesc"]=UTETextTemplateDesc.Text;
+					DataRow[] foundRows = dsTextTemplate.Tables["TextTemplate"].Select("TextTemplateID='" + textTemplateID.Replace("'", "''") + "'");
+					if(foundRows.Length==1)
+						foundRows[0]["TextTemplateDesc"]=UTETextTemplateDesc.Text;
 				}
 				else if(UTETextTemplateDesc.Text!=string.Empty)
 				{
