@@ -382,7 +382,6 @@ namespace DormeVan.WinSysMng
 					drSecuObjParent=GHelper.GetDBString(drSecuObjTemp[0]["Attribute3"]);
 					//获取因套用模板影响的触发器和存储过程NAME
 					DataSet dsname=WebServicesLayer.GetDataSetBySQLCmd("select name from sysobjects where name ='"+drSecuObjParent.Replace("'","''")+"' order by name" );								
-				    string fileName0=GHelper.GetDBString(drTemplate["SecuObjID"])+"_"+GHelper.GetDBString(drTemplate["TemplateDesc"]);
                     byte[] templateContent=(byte[])drTemplate["TemplateContent"];
 					System.IO.FileStream fs=new System.IO.FileStream(fileName,System.IO.FileMode.Create);
 					System.IO.BinaryWriter w=new System.IO.BinaryWriter(fs); 
