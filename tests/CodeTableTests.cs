@@ -66,15 +66,16 @@ namespace DormeVan.Tests
 				UltraGrid grid = Ui.Field<UltraGrid>(f, "UGCodeTable");
 				UltraListBar bar = Ui.Field<UltraListBar>(f, "ULBNavigator");
 				Ui.SelectItem(bar, "PackType");
-				using (Dialogs d = new Dialogs().Reply(DialogResult.OK).Reply(DialogResult.Yes))
+				using (Dialogs d = new Dialogs().Reply(DialogResult.Yes))
 				{
+					// The first row is the current one: only leaving the grid commits its edit.
+					Ui.EditCell(grid, Row(grid, "DefCN", "纸箱").Index, "DefBIG", "紙盒");
+					Ui.SelectItem(bar, "Region");
 					Ui.DeleteGridRow(grid, 0);
 					Assert.Equal(2, grid.Rows.Count);
-					Ui.EditCell(grid, Row(grid, "DefCN", "托盘").Index, "DefBIG", "棧板");
-					Ui.SelectItem(bar, "Region");
-					Assert.Equal(new[] { "代码表不能删除！", "数据已经修改！是否保存？", "保存成功!" }, d.Messages.ToArray());
+					Assert.Equal(new[] { "数据已经修改！是否保存？", "保存成功!", "代码表不能删除！" }, d.Messages.ToArray());
 				}
-				Assert.Equal("棧板", frmMain.memoryDB.Tables["PackType"].Select("ID='PLT'")[0]["DefBIG"]);
+				Assert.Equal("紙盒", frmMain.memoryDB.Tables["PackType"].Select("ID='CTN'")[0]["DefBIG"]);
 			});
 		}
 

@@ -112,6 +112,7 @@ namespace DormeVan.Tests
 		/// <summary>Edits the cell as the user does: moves to it, types, picks the shown text or ticks, and moves on.</summary>
 		public static void EditCell(DataGridView grid, int row, string key, object value)
 		{
+			grid.Focus();
 			grid.CurrentCell = grid.Rows[row].Cells[key];
 			grid.BeginEdit(false);
 			ComboBox combo = grid.EditingControl as ComboBox;
@@ -140,6 +141,7 @@ namespace DormeVan.Tests
 		/// <summary>Picks the list bar's item, as the user does.</summary>
 		public static void SelectItem(TreeView listBar, string key)
 		{
+			listBar.Focus();
 			listBar.SelectedNode = listBar.Nodes.Find(key, true).Last();
 		}
 

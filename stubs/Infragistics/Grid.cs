@@ -351,6 +351,13 @@ namespace Infragistics.Win.UltraWinGrid
 				if (Array.TrueForAll(row.ItemArray, delegate (object v) { return v == DBNull.Value; })) row.Delete();
 		}
 
+		/// <summary>As the grid's own update mode (on row change or lost focus): leaving the grid commits the row.</summary>
+		protected override void OnLeave(EventArgs e)
+		{
+			UpdateData();
+			base.OnLeave(e);
+		}
+
 		/// <summary>A value-list column shows the display text of its items.</summary>
 		protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
 		{
