@@ -16,7 +16,7 @@ namespace DormeVan.WinMain
 	{
 		private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox1;
 		public Infragistics.Win.UltraWinEditors.UltraNumericEditor UNEExchangeRate;
-		private Infragistics.Win.Misc.UltraLabel ULCoagentStatus;
+		private Infragistics.Win.Misc.UltraLabel ULExchangeRate;
 
 		private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor UDTEEffTime;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel11;
@@ -66,7 +66,7 @@ namespace DormeVan.WinMain
 			this.UDTEEffTime = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
 			this.ultraLabel11 = new Infragistics.Win.Misc.UltraLabel();
 			this.UNEExchangeRate = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
-			this.ULCoagentStatus = new Infragistics.Win.Misc.UltraLabel();
+			this.ULExchangeRate = new Infragistics.Win.Misc.UltraLabel();
 			this.UBAdd = new Infragistics.Win.Misc.UltraButton();
 			((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox1)).BeginInit();
 			this.ultraGroupBox1.SuspendLayout();
@@ -92,7 +92,7 @@ namespace DormeVan.WinMain
 																						  this.UDTEEffTime,
 																						  this.ultraLabel11,
 																						  this.UNEExchangeRate,
-																						  this.ULCoagentStatus});
+																						  this.ULExchangeRate});
 			this.ultraGroupBox1.Location = new System.Drawing.Point(8, 36);
 			this.ultraGroupBox1.Name = "ultraGroupBox1";
 			this.ultraGroupBox1.Size = new System.Drawing.Size(424, 76);
@@ -132,17 +132,17 @@ namespace DormeVan.WinMain
 			this.UNEExchangeRate.TabIndex = 76;
 			this.UNEExchangeRate.TabStop = false;
 			// 
-			// ULCoagentStatus
+			// ULExchangeRate
 			// 
 			appearance2.TextVAlign = Infragistics.Win.VAlign.Middle;
-			this.ULCoagentStatus.Appearance = appearance2;
-			this.ULCoagentStatus.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
-			this.ULCoagentStatus.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-			this.ULCoagentStatus.Location = new System.Drawing.Point(232, 28);
-			this.ULCoagentStatus.Name = "ULCoagentStatus";
-			this.ULCoagentStatus.Size = new System.Drawing.Size(79, 21);
-			this.ULCoagentStatus.TabIndex = 77;
-			this.ULCoagentStatus.Text = "汇        率：";
+			this.ULExchangeRate.Appearance = appearance2;
+			this.ULExchangeRate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
+			this.ULExchangeRate.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+			this.ULExchangeRate.Location = new System.Drawing.Point(232, 28);
+			this.ULExchangeRate.Name = "ULExchangeRate";
+			this.ULExchangeRate.Size = new System.Drawing.Size(79, 21);
+			this.ULExchangeRate.TabIndex = 77;
+			this.ULExchangeRate.Text = "汇        率：";
 			// 
 			// UBAdd
 			// 
